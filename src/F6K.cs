@@ -284,7 +284,7 @@ namespace DDUtil_V4
 
       #region Radio Public Methods & Properties
 
-      private void F6BandChange()
+      public void F6BandChange()
       {
          try
          {
@@ -955,9 +955,10 @@ namespace DDUtil_V4
             _oldcwspeed = this_radio.CWSpeed;
             // TXlines must be at least three characters long, one '1' or '0' per TX line. A
             // shorter string throws, and the exception is reported by the catch below.
-            this_radio.TX1Enabled = (set.TXlines.Substring(0, 1) == "1") ? true : false;
-            this_radio.TX2Enabled = (set.TXlines.Substring(1, 1) == "1") ? true : false;
-            this_radio.TX3Enabled = (set.TXlines.Substring(2, 1) == "1") ? true : false;
+            string txLines = set.TXlines; // each change below saves TXlines again
+            this_radio.TX1Enabled = (txLines.Substring(0, 1) == "1") ? true : false;
+            this_radio.TX2Enabled = (txLines.Substring(1, 1) == "1") ? true : false;
+            this_radio.TX3Enabled = (txLines.Substring(2, 1) == "1") ? true : false;
             Setup.stSetup.InitAutoDrive();
          }
          catch (Exception ex)
@@ -3604,13 +3605,13 @@ namespace DDUtil_V4
             setTitle += " " + _cwspeed.ToString() + "wpm";
          string cxAnt = "0";
          // Without automatic antenna switching, the title uses a double space instead of " - " and
-         // leaves out the antenna tag. It also drops the wpm suffix for CW added just above.
+         // leaves out the antenna tag; the wpm suffix for CW added just above stays.
          if (set.chkCxAuto)
          {
             cxAnt = (set.cxBtn == 8 ? "Gnd" : set.cxBtn.ToString());
             setTitle += " - [Ant " + cxAnt + "]";
          }
-         else setTitle = ddVersion + " - " + Setup.stSetup.titleFreq + "  " + _TXmode.ToUpper();
+         else setTitle = setTitle.Replace(" - " + _TXmode.ToUpper(), "  " + _TXmode.ToUpper());
 
 
 

@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DDUtil_V4.Tests
+{
+	/// <summary>
+	/// Runs the program once for all tests: settings and logs in a folder of their own, the main
+	/// window on a UI thread of its own and the stand-in radio on a free loopback port.
+	/// </summary>
+	public static class App
+	{
+		public static string Folder;
+		private static Thread ui;
+		private static StreamReader fromRadio;
+		private static StreamWriter toRadio;
+
+		public static void UseTestFolder()
+		{
+			if (Folder != null) return;
+			Folder = Path.Combine(Path.GetTempPath(), "ddutil-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Folder);
+			// The program keeps its settings and logs in the ApplicationData folder, which Mono
+			// takes from XDG_CONFIG_HOME.
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
+		}
+
+		public static int FreePort()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		/// <summary>
+		/// Starts the program, once. Settings that the start reads are set before.
+		/// </summary>
+		public static void Start()
+		{
+			if (ui != null) return;
+			UseTestFolder();
+			int port = FreePort();
+			Environment.SetEnvironmentVariable("FLEXLIB_STANDIN_PORT", port.ToString());
+			ui = new Thread(delegate() { Application.Run(new Console()); });
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
+			ui.Start();
+			WaitFor(() => Setup.stSetup != null && Setup.stSetup.formLoaded);
+			TcpClient radio = new TcpClient("127.0.0.1", port);
+			fromRadio = new StreamReader(radio.GetStream());
+			toRadio = new StreamWriter(radio.GetStream());
+			toRadio.AutoFlush = true;
+		}
+
+		/// <summary>
+		/// Plays one line of the stand-in radio and returns its reply once it is applied.
+		/// </summary>
+		public static string Radio(string line)
+		{
+			toRadio.WriteLine(line);
+			return fromRadio.ReadLine();
+		}
+
+		public static void Ui(Action action)
+		{
+			Console.stConsole.Invoke(action);
+		}
+
+		public static T Ui<T>(Func<T> func)
+		{
+			return (T)Console.stConsole.Invoke(func);
+		}
+
+		public static void WaitFor(Func<bool> condition, int ms = 5000)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (!condition() && DateTime.Now < end)
+				Thread.Sleep(20);
+			Assert.True(condition());
+		}
+	}
+}
