@@ -58,6 +58,21 @@ namespace DDUtil_V4.Tests
 			fromRadio = new StreamReader(radio.GetStream());
 			toRadio = new StreamWriter(radio.GetStream());
 			toRadio.AutoFlush = true;
+			Radio("radio Serial=1234-5678 Model=FLEX-6600 Nickname=Shack IP=127.0.0.1 Version=1.0.0.0");
+		}
+
+		/// <summary>
+		/// Makes slice 0 the transmit slice, as the radio reports it, and tunes it.
+		/// </summary>
+		public static void TuneSlice0(string freq, string mode)
+		{
+			Radio("slice 0 IsTransmitSlice=False");
+			Assert.Equal("ok", Radio("slice 0 IsTransmitSlice=True Active=True DemodMode=" + mode + " Freq=" + freq));
+		}
+
+		public static string Title
+		{
+			get { return Ui(() => Console.stConsole.Text); }
 		}
 
 		/// <summary>

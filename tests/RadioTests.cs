@@ -1,0 +1,67 @@
+using DDUtil_V4.Properties;
+using Xunit;
+
+namespace DDUtil_V4.Tests
+{
+	public class RadioTests
+	{
+		[Fact]
+		public void SliceFrequencyReachesVfoBandAndTitle()
+		{
+			App.Start();
+			App.TuneSlice0("14.031", "CW");
+			App.Radio("set CWSpeed=22");
+			Assert.Equal("00014031000", Setup.stSetup.vfoA);
+			Assert.Equal("020", Setup.stSetup.band);
+			App.WaitFor(() => App.Title.StartsWith("DDUtil " + Console.ver + " - 14,031.000") && App.Title.Contains("CW 22wpm"));
+
+			App.Radio("slice 0 Freq=7.1");
+			Assert.Equal("00007100000", Setup.stSetup.vfoA);
+			Assert.Equal("040", Setup.stSetup.band);
+			App.WaitFor(() => App.Title.Contains(" - 7,100.000"));
+
+			// A slice line without a frequency leaves the VFO as it was.
+			App.Radio("slice 0 Mute=True");
+			Assert.Equal("00007100000", Setup.stSetup.vfoA);
+		}
+
+		[Fact]
+		public void FrequencyConversionsAtTheirEdges()
+		{
+			App.Start();
+			F6K f6k = new F6K();
+			Assert.Equal("00007000000", f6k.FreqToCat(7));
+			Assert.Equal("00014025123", f6k.FreqToCat(14.0251234));
+			Assert.Null(f6k.FreqToCat(0));
+			Assert.Equal(14.025, f6k.CatToFreq("00014025000"));
+
+			string band = Setup.stSetup.band;
+			try
+			{
+				f6k._TXfreq = "00005332000";
+				f6k.FreqToBand();
+				Assert.Equal("060", Setup.stSetup.band);
+				f6k._TXfreq = "00012000000";
+				f6k.FreqToBand();
+				Assert.Equal("060", Setup.stSetup.band);
+				f6k._TXfreq = null;
+				f6k.FreqToBand();
+				Assert.Equal("", Setup.stSetup.band);
+			}
+			finally
+			{
+				Setup.stSetup.band = band;
+			}
+		}
+
+		[Fact]
+		public void ConnectingKeepsTheSavedTxLines()
+		{
+			App.Start();
+			Settings.Default.TXlines = "111";
+			Assert.Equal("ok", App.Radio("radio Serial=5555-0001 Model=FLEX-6400 Nickname=Spare IP=127.0.0.1 Version=1.0.0.0"));
+			Assert.Equal("111", Settings.Default.TXlines);
+			Assert.True(F6K.stF6K.this_radio.TX3Enabled);
+		}
+	}
+}
