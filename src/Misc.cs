@@ -245,7 +245,7 @@ namespace DDUtil_V4
 			btnByp.Name = "btnByp";
 			btnByp.Size = new Size(42, 22);
 			btnByp.TabIndex = 0;
-			btnByp.Text = "Byp";
+			btnByp.Text = "Oper";
 			toolTip1.SetToolTip(btnByp, "Press to toggle the amplifier between operate and bypass.");
 			btnByp.Click += btnByp_Click;
 			// 

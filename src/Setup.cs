@@ -286,7 +286,6 @@ namespace DDUtil_V4
 			set.stsOper = stsOper;
 			set.Save();
 			Misc.stMisc.btnByp.BackColor = stsOper ? Color.Lime : Color.Yellow;
-			Misc.stMisc.btnByp.Text = stsOper ? "Oper" : "Byp";
 		}
 
 		private void freqTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)

@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using DDUtil_V4.Properties;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -20,6 +22,7 @@ namespace DDUtil_V4.Tests
 		private static Thread ui;
 		private static StreamReader fromRadio;
 		private static StreamWriter toRadio;
+		private static StringBuilder cat = new StringBuilder();
 
 		public static void UseTestFolder()
 		{
@@ -49,6 +52,7 @@ namespace DDUtil_V4.Tests
 			UseTestFolder();
 			int port = FreePort();
 			Environment.SetEnvironmentVariable("FLEXLIB_STANDIN_PORT", port.ToString());
+			Settings.Default.txtCatPort = Listen(cat);
 			ui = new Thread(delegate() { Application.Run(new Console()); });
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
@@ -73,6 +77,48 @@ namespace DDUtil_V4.Tests
 		public static string Title
 		{
 			get { return Ui(() => Console.stConsole.Text); }
+		}
+
+		/// <summary>
+		/// A loopback listener standing in for a host program, such as SmartSDR CAT; what it
+		/// receives is added to text.
+		/// </summary>
+		public static int Listen(StringBuilder text)
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			Thread reader = new Thread(delegate()
+			{
+				try
+				{
+					while (true)
+					{
+						Stream stream = listener.AcceptTcpClient().GetStream();
+						byte[] buffer = new byte[1024];
+						int n;
+						while ((n = stream.Read(buffer, 0, buffer.Length)) > 0)
+							lock (text) text.Append(Encoding.ASCII.GetString(buffer, 0, n));
+					}
+				}
+				catch (Exception) { }
+			});
+			reader.IsBackground = true;
+			reader.Start();
+			return ((IPEndPoint)listener.LocalEndpoint).Port;
+		}
+
+		/// <summary>
+		/// Returns what SmartSDR CAT has received since the last call, once it holds expected.
+		/// </summary>
+		public static string Cat(string expected = "")
+		{
+			WaitFor(() => { lock (cat) return cat.ToString().Contains(expected); });
+			lock (cat)
+			{
+				string text = cat.ToString();
+				cat.Clear();
+				return text;
+			}
 		}
 
 		/// <summary>

@@ -1,0 +1,61 @@
+using System.Drawing;
+using DDUtil_V4.Properties;
+using Xunit;
+
+namespace DDUtil_V4.Tests
+{
+	public class BandChangeTests
+	{
+		private static void Amplifier(bool operate, bool expert)
+		{
+			App.Ui(() =>
+			{
+				Setup.stSetup.stsOper = operate;
+				Setup.stSetup.chkAutoDrv.Checked = true;
+				Setup.stSetup.chkAutoExpert.Checked = expert;
+				Setup.stSetup.chkNoBdChg.Checked = false;
+				Setup.stSetup.rbAmp1.Checked = true;
+			});
+		}
+
+		[Fact]
+		public void OperateSendsTheBandDriveScaledByTheModeFactor()
+		{
+			App.Start();
+			Settings.Default.pwr5 = "50";
+			Settings.Default.txtSSB = "20";
+			Amplifier(true, true);
+			App.TuneSlice0("7.1", "CW");
+			App.Radio("slice 0 DemodMode=USB");
+			App.Cat();
+			App.Radio("slice 0 Freq=14.2");
+			Assert.Contains("ZZPC060;", App.Cat("ZZPC"));
+			Assert.Equal(Color.Lime, App.Ui(() => Misc.stMisc.btnByp.BackColor));
+		}
+
+		[Fact]
+		public void BandWithoutAmplifierSwitchesToBypassDrive()
+		{
+			App.Start();
+			Settings.Default.def5 = "40";
+			Settings.Default.def11 = "30";
+			Amplifier(true, false);
+			App.TuneSlice0("7.1", "USB");
+			App.Ui(() => Setup.stSetup.chkAmp20.Checked = false);
+			try
+			{
+				App.Cat();
+				App.Radio("slice 0 Freq=14.2");
+				Assert.Contains("ZZPC040;", App.Cat("ZZPC"));
+				Assert.False(Settings.Default.stsOper);
+				// Only the bypass table has 60 m.
+				App.Radio("slice 0 Freq=5.3515");
+				Assert.Contains("ZZPC030;", App.Cat("ZZPC"));
+			}
+			finally
+			{
+				App.Ui(() => Setup.stSetup.chkAmp20.Checked = true);
+			}
+		}
+	}
+}
