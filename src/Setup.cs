@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.IO.Ports;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -70,7 +69,7 @@ namespace DDUtil_V4
 		public TcpLineClient tc;
 
 		// The RCP ports that DoBCast broadcasts to, one per chkRCPnBC setting.
-		private SerialPort[] RCPport = { new SerialPort(), new SerialPort(), new SerialPort(), new SerialPort(), new SerialPort() };
+		private DevicePort[] RCPport = { new DevicePort(), new DevicePort(), new DevicePort(), new DevicePort(), new DevicePort() };
 
 		#endregion Station state
 
@@ -310,7 +309,7 @@ namespace DDUtil_V4
 
 		#region Devices
 
-		private void OpenPort(SerialPort port, bool enabled, string name)
+		private void OpenPort(DevicePort port, bool enabled, string name)
 		{
 			if (!enabled || name == "") return;
 			try
@@ -324,7 +323,7 @@ namespace DDUtil_V4
 			}
 		}
 
-		private void PortWrite(SerialPort port, string text)
+		private void PortWrite(DevicePort port, string text)
 		{
 			if (port.IsOpen) port.Write(text);
 		}
@@ -437,7 +436,7 @@ namespace DDUtil_V4
 		/// Reads ';'-ended replies from an amplifier port and hands each to KPAreply on the UI
 		/// thread.
 		/// </summary>
-		private void ReadReplies(SerialPort port, bool kpa15)
+		private void ReadReplies(DevicePort port, bool kpa15)
 		{
 			if (!port.IsOpen) return;
 			Thread reader = new Thread(delegate()

@@ -23,6 +23,7 @@ namespace DDUtil_V4.Tests
 		private static StreamReader fromRadio;
 		private static StreamWriter toRadio;
 		private static StringBuilder cat = new StringBuilder();
+		public static Pty KPA15, KAT;
 
 		public static void UseTestFolder()
 		{
@@ -53,6 +54,12 @@ namespace DDUtil_V4.Tests
 			int port = FreePort();
 			Environment.SetEnvironmentVariable("FLEXLIB_STANDIN_PORT", port.ToString());
 			Settings.Default.txtCatPort = Listen(cat);
+			KPA15 = new Pty("kpa15");
+			Settings.Default.chkKPA15 = true;
+			Settings.Default.cboKPA15port = KPA15.Port;
+			KAT = new Pty("kat");
+			Settings.Default.chkKAT = true;
+			Settings.Default.cboKAT = KAT.Port;
 			ui = new Thread(delegate() { Application.Run(new Console()); });
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
