@@ -13,6 +13,21 @@ using Xunit;
 namespace DDUtil_V4.Tests
 {
 	/// <summary>
+	/// Every test class shares the program; it is closed after the last test.
+	/// </summary>
+	[CollectionDefinition("App")]
+	public class AppCollection : ICollectionFixture<AppCollection.Closer>
+	{
+		public class Closer : IDisposable
+		{
+			public void Dispose()
+			{
+				App.Stop();
+			}
+		}
+	}
+
+	/// <summary>
 	/// Runs the program once for all tests: settings and logs in a folder of their own, the main
 	/// window on a UI thread of its own and the stand-in radio on a free loopback port.
 	/// </summary>
@@ -135,6 +150,16 @@ namespace DDUtil_V4.Tests
 		{
 			toRadio.WriteLine(line);
 			return fromRadio.ReadLine();
+		}
+
+		/// <summary>
+		/// Closes the main window, which ends the program's UI thread.
+		/// </summary>
+		public static void Stop()
+		{
+			if (ui == null) return;
+			Ui(() => Console.stConsole.Close());
+			ui.Join(5000);
 		}
 
 		public static void Ui(Action action)

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace DDUtil_V4.Tests
 {
+	[Collection("App")]
 	public class DeviceTests
 	{
 		[Fact]

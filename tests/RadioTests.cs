@@ -3,6 +3,7 @@ using Xunit;
 
 namespace DDUtil_V4.Tests
 {
+	[Collection("App")]
 	public class RadioTests
 	{
 		[Fact]

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace DDUtil_V4.Tests
 {
+	[Collection("App")]
 	public class SettingsTests
 	{
 		private static object ReadBack(string name)
