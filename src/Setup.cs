@@ -492,7 +492,9 @@ namespace DDUtil_V4
 						SetKPA15fault("True");
 					}
 					else SetKPAfault("True");
-					(kpa15 ? KPA15.stKPA15.txtKPAmsg : KPA.stKPA.txtKPAmsg).AppendText("Fault " + val + "\r\n");
+					TextBox msg = kpa15 ? KPA15.stKPA15.txtKPAmsg : KPA.stKPA.txtKPAmsg;
+					if (msg.Text != "" && !msg.Text.EndsWith("\n")) msg.AppendText("\r\n");
+					msg.AppendText("Fault " + val + "\r\n");
 					break;
 				case "TM":
 					if (!isNum) break;
