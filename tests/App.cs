@@ -38,7 +38,7 @@ namespace DDUtil_V4.Tests
 		private static StreamReader fromRadio;
 		private static StreamWriter toRadio;
 		private static StringBuilder cat = new StringBuilder();
-		public static Pty KPA15, KPA, KAT;
+		public static Pty KPA15, KPA, KAT, Ant;
 
 		public static void UseTestFolder()
 		{
@@ -75,6 +75,9 @@ namespace DDUtil_V4.Tests
 			KPA = new Pty("kpa");
 			Settings.Default.chkKPA = true;
 			Settings.Default.cboKPAport = KPA.Port;
+			Ant = new Pty("ant");
+			Settings.Default.chkCxAuto = true;
+			Settings.Default.cboAntPort = Ant.Port;
 			KAT = new Pty("kat");
 			Settings.Default.chkKAT = true;
 			Settings.Default.cboKAT = KAT.Port;
@@ -82,7 +85,7 @@ namespace DDUtil_V4.Tests
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.IsBackground = true;
 			ui.Start();
-			WaitFor(() => Setup.stSetup != null && Setup.stSetup.formLoaded && DDUtil_V4.Forms.KPA15.stKPA15 != null && DDUtil_V4.KPA.stKPA != null);
+			WaitFor(() => Setup.stSetup != null && Setup.stSetup.formLoaded && DDUtil_V4.Forms.KPA15.stKPA15 != null && DDUtil_V4.KPA.stKPA != null && CxAuto.stCxAuto != null);
 			TcpClient radio = new TcpClient("127.0.0.1", port);
 			fromRadio = new StreamReader(radio.GetStream());
 			toRadio = new StreamWriter(radio.GetStream());
