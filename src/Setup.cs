@@ -459,6 +459,14 @@ namespace DDUtil_V4
 		/// Applies one amplifier reply without its ';', such as "^TM035", from the KPA1500 (kpa15)
 		/// or the KPA500. Unknown commands and bad values change nothing.
 		/// </summary>
+		// The last temperature reply of each amplifier, shown again when its panel's unit changes.
+		private string kpaTemp = "", kpa15Temp = "";
+
+		public void ShowKPAtemp(bool kpa15)
+		{
+			KPAreply(kpa15 ? kpa15Temp : kpaTemp, kpa15);
+		}
+
 		public void KPAreply(string reply, bool kpa15)
 		{
 			Form panel = kpa15 ? (Form)KPA15.stKPA15 : KPA.stKPA;
@@ -498,6 +506,7 @@ namespace DDUtil_V4
 					break;
 				case "TM":
 					if (!isNum) break;
+					if (kpa15) kpa15Temp = reply; else kpaTemp = reply;
 					bool fahrenheit = kpa15 ? KPA15.stKPA15.kTemp_format == KPA15.TempFormat.Fahrenheit : KPA.stKPA.kTemp_format == KPA.TempFormat.Fahrenheit;
 					(kpa15 ? KPA15.stKPA15.txtKPAtemp : KPA.stKPA.txtKPAtemp).Text = fahrenheit ? (num * 9 / 5 + 32) + " F" : num + " C";
 					break;

@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using DDUtil_V4.Forms;
 using Xunit;
 
@@ -24,10 +27,12 @@ namespace DDUtil_V4.Tests
 			Assert.Equal(Color.Red, App.Ui(() => panel.btnReset.BackColor));
 			Assert.Contains("Fault 12", App.Ui(() => panel.txtKPAmsg.Text));
 
-			App.Ui(() => panel.kTemp_format = KPA15.TempFormat.Fahrenheit);
-			App.KPA15.Write("^TM035;^FL00;");
-			App.WaitFor(() => App.Ui(() => panel.txtKPAtemp.Text) == "95 F");
-			App.Ui(() => panel.kTemp_format = KPA15.TempFormat.Celsius);
+			// A click on the temperature shows the last reading in F and saves the unit.
+			MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			App.Ui(() => click.Invoke(panel.txtKPAtemp, new object[] { EventArgs.Empty }));
+			Assert.Equal("95 F", App.Ui(() => panel.txtKPAtemp.Text));
+			Assert.Equal(1, Properties.Settings.Default.kTemp);
+			App.Ui(() => click.Invoke(panel.txtKPAtemp, new object[] { EventArgs.Empty }));
 		}
 
 		private static bool PowerSends(string reply, string command)
