@@ -40,21 +40,11 @@ namespace DDUtil_V4
 			new F6K().Init();
 			// DockPanelSuite 3.1.1 ships no theme, so the panels open as their own windows.
 			if (set.chkCxAuto) new CxAuto(dockPanel).Show();
-			if (set.chkKPA)
-			{
-				KPA kpa = new KPA(dockPanel);
-				// A click on the temperature changes its unit; the last reading is shown again in it.
-				kpa.txtKPAtemp.Click += delegate { Setup.stSetup.ShowKPAtemp(false); };
-				kpa.Show();
-			}
-			if (set.chkKPA15)
-			{
-				KPA15 kpa15 = new KPA15(dockPanel);
-				kpa15.txtKPAtemp.Click += delegate { Setup.stSetup.ShowKPAtemp(true); };
-				kpa15.Show();
-			}
+			if (set.chkKPA) new KPA(dockPanel).Show();
+			if (set.chkKPA15) new KPA15(dockPanel).Show();
 			if (set.chkMisc) Misc.stMisc.Show();
 			Setup.stSetup.formLoaded = true;
+			Setup.stSetup.pollTimer.Start();
 		}
 
 		private void mnuSetup_Click(object sender, EventArgs e)

@@ -69,6 +69,7 @@ namespace DDUtil_V4
 			this.cboTstepB = new System.Windows.Forms.ComboBox();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.blinkTimer = new System.Windows.Forms.Timer(this.components);
+			this.pollTimer = new System.Windows.Forms.Timer(this.components);
 			this.freqTimer = new System.Timers.Timer();
 			this.watchDog = new System.Timers.Timer();
 			this.KnobPort = new DDUtil_V4.DevicePort();
@@ -534,6 +535,11 @@ namespace DDUtil_V4
 			// 
 			this.blinkTimer.Tick += new System.EventHandler(this.blinkTimer_Tick);
 			// 
+			// pollTimer
+			// 
+			this.pollTimer.Interval = 1000;
+			this.pollTimer.Tick += new System.EventHandler(this.pollTimer_Tick);
+			// 
 			// freqTimer
 			// 
 			this.freqTimer.AutoReset = false;
@@ -624,6 +630,7 @@ namespace DDUtil_V4
 		public System.Windows.Forms.ComboBox cboTstepB;
 		private System.Windows.Forms.ToolTip toolTip1;
 		public System.Windows.Forms.Timer blinkTimer;
+		public System.Windows.Forms.Timer pollTimer;
 		public System.Timers.Timer freqTimer;
 		public System.Timers.Timer watchDog;
 		public DDUtil_V4.DevicePort KnobPort;

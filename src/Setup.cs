@@ -459,14 +459,6 @@ namespace DDUtil_V4
 		/// Applies one amplifier reply without its ';', such as "^TM035", from the KPA1500 (kpa15)
 		/// or the KPA500. Unknown commands and bad values change nothing.
 		/// </summary>
-		// The last temperature reply of each amplifier, shown again when its panel's unit changes.
-		private string kpaTemp = "", kpa15Temp = "";
-
-		public void ShowKPAtemp(bool kpa15)
-		{
-			KPAreply(kpa15 ? kpa15Temp : kpaTemp, kpa15);
-		}
-
 		public void KPAreply(string reply, bool kpa15)
 		{
 			Form panel = kpa15 ? (Form)KPA15.stKPA15 : KPA.stKPA;
@@ -475,6 +467,10 @@ namespace DDUtil_V4
 			bool on = val == "1";
 			int num;
 			bool isNum = int.TryParse(val, out num);
+			// ^WS (forward watts, SWR x 10) and ^VI (PA volts x 10, amps x 10) carry two numbers.
+			string[] pair = val.Split(' ');
+			int first = 0, second = 0;
+			bool isPair = pair.Length == 2 && int.TryParse(pair[0], out first) && int.TryParse(pair[1], out second);
 			switch (reply.Substring(1, 2).ToUpper())
 			{
 				case "ON":
@@ -498,6 +494,7 @@ namespace DDUtil_V4
 					{
 						KPA15FltErr = val;
 						SetKPA15fault("True");
+						WriteLog("KPA1500FaultLog.txt", "Fault " + val);
 					}
 					else SetKPAfault("True");
 					TextBox msg = kpa15 ? KPA15.stKPA15.txtKPAmsg : KPA.stKPA.txtKPAmsg;
@@ -506,14 +503,38 @@ namespace DDUtil_V4
 					break;
 				case "TM":
 					if (!isNum) break;
-					if (kpa15) kpa15Temp = reply; else kpaTemp = reply;
 					bool fahrenheit = kpa15 ? KPA15.stKPA15.kTemp_format == KPA15.TempFormat.Fahrenheit : KPA.stKPA.kTemp_format == KPA.TempFormat.Fahrenheit;
 					(kpa15 ? KPA15.stKPA15.txtKPAtemp : KPA.stKPA.txtKPAtemp).Text = fahrenheit ? (num * 9 / 5 + 32) + " F" : num + " C";
 					break;
 				case "FC":
 					if (isNum) (kpa15 ? KPA15.stKPA15.txtKPAfan : KPA.stKPA.txtKPAfan).Text = num.ToString();
 					break;
+				case "WS":
+					if (!kpa15 || !isPair) break;
+					KPA15.stKPA15.txtFwd.Text = first.ToString();
+					KPA15.stKPA15.txtSwr.Text = (second / 10.0).ToString("f1");
+					break;
+				case "VI":
+					if (!isPair) break;
+					(kpa15 ? KPA15.stKPA15.txtKPAe : KPA.stKPA.txtKPAe).Text = (first / 10.0).ToString("f1");
+					(kpa15 ? KPA15.stKPA15.txtKPAi : KPA.stKPA.txtKPAi).Text = (second / 10.0).ToString("f1");
+					break;
+				case "BN":
+					if (!kpa15 && isNum && num >= 0 && num < kpaBands.Length) KPA.stKPA.lblKPAband.Text = kpaBands[num] + "m";
+					break;
 			}
+		}
+
+		// The KPA500's band numbers 00..10.
+		private static readonly string[] kpaBands = { "160", "80", "60", "40", "30", "20", "17", "15", "12", "10", "6" };
+
+		/// <summary>
+		/// Asks each open amplifier for its state every second; the replies go to KPAreply.
+		/// </summary>
+		private void pollTimer_Tick(object sender, EventArgs e)
+		{
+			PortWrite(KPA15port, "^ON;^OS;^AN;^AI;^AM;^FL;^TM;^FC;^WS;^VI;");
+			PortWrite(KPAport, "^ON;^OS;^FL;^TM;^FC;^VI;^BN;");
 		}
 
 		public void SetKPA15fault(string s)

@@ -117,7 +117,7 @@ namespace DDUtil_V4.Forms
         {
             // The log lives under the user's roaming AppData folder. Process.Start opens it with
             // the program associated with .txt files.
-            string LogName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\DDUtil_V4\\Log\\KPA1500FaultLog.txt";
+            string LogName = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DDUtil_V4", "Log", "KPA1500FaultLog.txt");
             Process.Start(LogName);
         }
 
