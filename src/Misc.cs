@@ -189,6 +189,11 @@ namespace DDUtil_V4
 				txtSplitOffset.Text = offset.ToString("f3");
 		}
 
+		private void btnSplit_Click(object sender, EventArgs e)
+		{
+			SetSplit(split ? "0" : "1");
+		}
+
 		private void btnByp_Click(object sender, EventArgs e)
 		{
 			Setup.stSetup.btnByp_Click(sender, e);
@@ -284,6 +289,7 @@ namespace DDUtil_V4
 			btnSplit.Size = new Size(42, 22);
 			btnSplit.TabIndex = 4;
 			btnSplit.Text = "Split";
+			btnSplit.Click += btnSplit_Click;
 			// 
 			// btnTune
 			// 

@@ -27,6 +27,32 @@ namespace DDUtil_V4.Tests
 		}
 
 		[Fact]
+		public void SplitButtonShowsTheOffsetAndLocksSliceB()
+		{
+			App.Start();
+			App.TuneSlice0("14.025", "CW");
+			App.Radio("slice 1 Freq=14.030");
+			App.Ui(() => Misc.stMisc.btnSplit.PerformClick());
+			try
+			{
+				Assert.True(Misc.stMisc.split);
+				App.Radio("slice 0 Freq=14.026");
+				App.WaitFor(() => App.Ui(() => Misc.stMisc.txtSplitOffset.Text) == 4.0.ToString("f3"));
+
+				App.Ui(() => Misc.stMisc.chkABlock.Checked = true);
+				App.Radio("slice 0 Freq=14.020");
+				Assert.Equal("00014020000", Setup.stSetup.vfoB);
+				App.WaitFor(() => App.Ui(() => Misc.stMisc.txtSplitOffset.Text) == 0.0.ToString("f3"));
+			}
+			finally
+			{
+				App.Ui(() => Misc.stMisc.chkABlock.Checked = false);
+				App.Ui(() => Misc.stMisc.btnSplit.PerformClick());
+			}
+			Assert.False(Misc.stMisc.split);
+		}
+
+		[Fact]
 		public void FrequencyConversionsAtTheirEdges()
 		{
 			App.Start();
