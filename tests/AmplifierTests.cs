@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -45,6 +46,19 @@ namespace DDUtil_V4.Tests
 			App.KPA15.Write("^TM035;");
 			App.WaitFor(() => App.Ui(() => panel.txtKPAtemp.Text) == "95 F");
 			App.Ui(() => click.Invoke(panel.txtKPAtemp, new object[] { EventArgs.Empty }));
+		}
+
+		[Fact]
+		public void FaultLogButtonOpensTheLog()
+		{
+			App.Start();
+			// The desktop's opener is played by a script that saves the file it is given.
+			string opener = Path.Combine(App.Folder, "xdg-open");
+			File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > \"$0.arg\"\n");
+			Process.Start("chmod", "+x " + opener).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", App.Folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+			App.Ui(() => KPA15.stKPA15.btnFaultLog.PerformClick());
+			App.WaitFor(() => File.Exists(opener + ".arg") && File.ReadAllText(opener + ".arg").Trim() == Path.Combine(App.Folder, "DDUtil_V4", "Log", "KPA1500FaultLog.txt"));
 		}
 
 		[Fact]

@@ -116,9 +116,10 @@ namespace DDUtil_V4.Forms
         private void btnFaultLog_Click(object sender, EventArgs e)
         {
             // The log lives under the user's roaming AppData folder. Process.Start opens it with
-            // the program associated with .txt files.
+            // the program associated with .txt files; Mono opens no document itself, so on Linux
+            // the desktop's opener, xdg-open, is started with it.
             string LogName = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DDUtil_V4", "Log", "KPA1500FaultLog.txt");
-            Process.Start(LogName);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + LogName + "\""); else Process.Start(LogName);
         }
 
         private void btnKPApwr_Click(object sender, EventArgs e)
