@@ -125,21 +125,19 @@ namespace DDUtil_V4
 			set
 			{
 				_eq_select = value;
+				// The lookup result replaces the held equalizer. If it returns null, later
+				// setters keep values locally and stop writing to the radio until a lookup
+				// succeeds again.
+				if (_equalizer != null)
+					_equalizer.PropertyChanged -= _equalizer_PropertyChanged;
+				_equalizer = F6K.stF6K.this_radio.FindEqualizerByEQSelect(_eq_select);
 				if (_equalizer != null)
 				{
-					// The lookup result replaces the held equalizer. If it returns null, later
-					// setters keep values locally and stop writing to the radio until a lookup
-					// succeeds again.
-					_equalizer.PropertyChanged -= _equalizer_PropertyChanged;
-					_equalizer = F6K.stF6K.this_radio.FindEqualizerByEQSelect(_eq_select);
-					if (_equalizer != null)
-					{
-						_equalizer.PropertyChanged += _equalizer_PropertyChanged;
-						// Asks the radio to report the current settings, which come back through
-						// the PropertyChanged handler and refresh every band.
-						_equalizer.RequestEqualizerInfo();
-						RaisePropertyChanged("EQ_select");
-					}
+					_equalizer.PropertyChanged += _equalizer_PropertyChanged;
+					// Asks the radio to report the current settings, which come back through
+					// the PropertyChanged handler and refresh every band.
+					_equalizer.RequestEqualizerInfo();
+					RaisePropertyChanged("EQ_select");
 				}
 			}
 		}

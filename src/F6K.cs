@@ -258,15 +258,15 @@ namespace DDUtil_V4
                   Setup.stSetup.DataGrid1.Rows.Add(_newRow);
                }));
             }
-            else Setup.stSetup.DataGrid1.DataSource = _newRow;
+            else Setup.stSetup.DataGrid1.Rows.Add(_newRow);
          }
 
          this_radio = radio;
 
          CreateClient(radio);
 
-         // Reads the version through the static instance. This requires Init to have set stF6K
-         // before any RadioAdded event arrives.
+         // Reads the version through the static instance, which Init sets before any RadioAdded
+         // event can arrive.
          version = FlexVersion.ToString(F6K.stF6K.this_radio.Version);
       }
 
@@ -380,9 +380,10 @@ namespace DDUtil_V4
                      }
                   // The ZZPC command carries the drive level as at least three digits,
                   // zero-padded. Example: 50 W with a factor of 1.2 gives 60 and the command
-                  // "ZZPC060;". The value is only sent when the band matched one of the cases.
+                  // "ZZPC060;". The value is only sent, and kept for drive lock, when the band
+                  // matched one of the cases.
                   if (!err) Setup.stSetup.WriteToRadio("ZZPC" + Convert.ToInt32(pwr).ToString().PadLeft(3, '0') + ";", 0);
-                  Setup.stSetup.AutoDrivePwr = pwr.ToString().ToString().PadLeft(3, '0');
+                  if (!err) Setup.stSetup.AutoDrivePwr = Convert.ToInt32(pwr).ToString().PadLeft(3, '0');
                   Misc.stMisc.btnByp.BackColor = Color.Lime;
                }
                else if (!Setup.stSetup.stsOper && Setup.stSetup.chkAutoDrv.Checked)
@@ -557,9 +558,7 @@ namespace DDUtil_V4
                         // The filter width is the high edge minus the low edge in Hz. Example: 100
                         // and 2800 give 2700, which maps to "03" for SSB.
                         _dspFilter0 = slice0.FilterHigh - slice0.FilterLow;
-                        // _mode0 is read here before it is assigned on the next line, so the
-                        // filter index is computed from the mode stored earlier.
-                        Setup.stSetup.State["_ZZFI"] = FilterToZZFI(_mode0, _dspFilter0.ToString());
+                        Setup.stSetup.State["_ZZFI"] = FilterToZZFI(slice0.DemodMode, _dspFilter0.ToString());
                         Setup.stSetup.memMode = _RXmode = _mode0 = slice0.DemodMode;
                         Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode0);
                         F6ModeChange();
@@ -569,14 +568,12 @@ namespace DDUtil_V4
                         if (Setup.stSetup.KnobPort.IsOpen)
                            Setup.stSetup.KnobPort.Write("I000;");
 
-                        // _TXmode is copied from _TXactiveSlice as it stands before this slice's
-                        // IsTransmitSlice is checked further down.
+                        if (slice0.IsTransmitSlice) _TXactiveSlice = 0;
                         if (_TXactiveSlice == 0)
                            _TXmode = _mode0;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice0.IsTransmitSlice) _TXactiveSlice = 0;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -629,12 +626,12 @@ namespace DDUtil_V4
                            if(Setup.stSetup.KnobPort.IsOpen)
                               Setup.stSetup.KnobPort.Write("I001;");
                         }
+                        if (slice1.IsTransmitSlice) _TXactiveSlice = 1;
                         if (_TXactiveSlice == 1)
                            _TXmode = _mode1;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice1.IsTransmitSlice) _TXactiveSlice = 1;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -669,9 +666,7 @@ namespace DDUtil_V4
                         else Misc.stMisc.SetbtnXIT("OFF");
 
                         Setup.stSetup.memMode = _RXmode = _mode2 = slice2.DemodMode;
-                        // Slices 2 to 7 write their mode index to _f6mode0, the same field slice 0
-                        // uses.
-                        Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode2);
+                        F6ModeToF6Index(_mode2);
                         F6ModeChange();
                         _freq2 = slice2.Freq;
                         Setup.stSetup.vfoC = FreqToCat(slice2.Freq);
@@ -681,12 +676,12 @@ namespace DDUtil_V4
                            if (Setup.stSetup.KnobPort.IsOpen)
                               Setup.stSetup.KnobPort.Write("I010;");
                         }
+                        if (slice2.IsTransmitSlice) _TXactiveSlice = 2;
                         if (_TXactiveSlice == 2)
                            _TXmode = _mode2;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice2.IsTransmitSlice) _TXactiveSlice = 2;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -721,7 +716,7 @@ namespace DDUtil_V4
                         else Misc.stMisc.SetbtnXIT("OFF");
 
                         Setup.stSetup.memMode = _RXmode = _mode3 = slice3.DemodMode;
-                        Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode3);
+                        F6ModeToF6Index(_mode3);
                         F6ModeChange();
                         _freq3 = slice3.Freq;
                         Setup.stSetup.vfoD = FreqToCat(slice3.Freq); 
@@ -731,12 +726,12 @@ namespace DDUtil_V4
                            if (Setup.stSetup.KnobPort.IsOpen)
                               Setup.stSetup.KnobPort.Write("I011;");
                         }
+                        if (slice3.IsTransmitSlice) _TXactiveSlice = 3;
                         if (_TXactiveSlice == 3)
                            _TXmode = _mode3;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice3.IsTransmitSlice) _TXactiveSlice = 3;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -771,7 +766,7 @@ namespace DDUtil_V4
                         else Misc.stMisc.SetbtnXIT("OFF");
 
                         Setup.stSetup.memMode = _RXmode = _mode4 = slice4.DemodMode;
-                        Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode4);
+                        F6ModeToF6Index(_mode4);
                         F6ModeChange();
                         _freq4 = slice4.Freq;
                         Setup.stSetup.vfoE = FreqToCat(slice4.Freq);
@@ -781,12 +776,12 @@ namespace DDUtil_V4
                            if (Setup.stSetup.KnobPort.IsOpen)
                               Setup.stSetup.KnobPort.Write("I100;");
                         }
+                        if (slice4.IsTransmitSlice) _TXactiveSlice = 4;
                         if (_TXactiveSlice == 4)
                            _TXmode = _mode4;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice4.IsTransmitSlice) _TXactiveSlice = 4;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -821,7 +816,7 @@ namespace DDUtil_V4
                         else Misc.stMisc.SetbtnXIT("OFF");
 
                         Setup.stSetup.memMode = _RXmode = _mode5 = slice5.DemodMode;
-                        Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode5);
+                        F6ModeToF6Index(_mode5);
                         F6ModeChange();
                         _freq5 = slice5.Freq;
                         Setup.stSetup.vfoF = FreqToCat(slice5.Freq);
@@ -831,12 +826,12 @@ namespace DDUtil_V4
                            if (Setup.stSetup.KnobPort.IsOpen)
                               Setup.stSetup.KnobPort.Write("I101;");
                         }
+                        if (slice5.IsTransmitSlice) _TXactiveSlice = 5;
                         if (_TXactiveSlice == 5)
                            _TXmode = _mode5;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice5.IsTransmitSlice) _TXactiveSlice = 5;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -871,7 +866,7 @@ namespace DDUtil_V4
                         else Misc.stMisc.SetbtnXIT("OFF");
 
                         Setup.stSetup.memMode = _RXmode = _mode6 = slice6.DemodMode;
-                        Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode6);
+                        F6ModeToF6Index(_mode6);
                         F6ModeChange();
                         _freq6 = slice6.Freq;
                         Setup.stSetup.vfoG = FreqToCat(slice6.Freq);
@@ -881,12 +876,12 @@ namespace DDUtil_V4
                            if (Setup.stSetup.KnobPort.IsOpen)
                               Setup.stSetup.KnobPort.Write("I110;");
                         }
+                        if (slice6.IsTransmitSlice) _TXactiveSlice = 6;
                         if (_TXactiveSlice == 6)
                            _TXmode = _mode6;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice6.IsTransmitSlice) _TXactiveSlice = 6;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -921,7 +916,7 @@ namespace DDUtil_V4
                         else Misc.stMisc.SetbtnXIT("OFF");
 
                         Setup.stSetup.memMode = _RXmode = _mode7 = slice7.DemodMode;
-                        Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode7);
+                        F6ModeToF6Index(_mode7);
                         F6ModeChange();
                         _freq7 = slice7.Freq;
                         Setup.stSetup.vfoH = FreqToCat(slice7.Freq);
@@ -931,12 +926,12 @@ namespace DDUtil_V4
                            if (Setup.stSetup.KnobPort.IsOpen)
                               Setup.stSetup.KnobPort.Write("I111;");
                         }
+                        if (slice7.IsTransmitSlice) _TXactiveSlice = 7;
                         if (_TXactiveSlice == 7)
                            _TXmode = _mode7;
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
-                        if (slice7.IsTransmitSlice) _TXactiveSlice = 7;
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -994,13 +989,13 @@ namespace DDUtil_V4
       }
 
       /// <summary>
-      /// Any client removal is treated as a loss of the SmartSDR client. The first one shows a
-      /// message and ends the process; the closing flag stops this from happening twice.
+      /// The removal of the SmartSDR client shows a message and ends the process; the closing
+      /// flag stops this from happening twice. Other clients may come and go.
       /// </summary>
       private void This_radio_GUIClientRemoved(GUIClient gui_client)
       {
 
-         if (!Setup.stSetup.closing)
+         if (!Setup.stSetup.closing && gui_client.Program == "SmartSDR-Win")
          {
             Setup.stSetup.closing = true;
 
@@ -1382,12 +1377,12 @@ namespace DDUtil_V4
       {
          if (set.chkDebug) Setup.stSetup.WriteDebug(this.GetType().FullName, Setup.stSetup.GetCurrentMethod(), "Start");
 
+         // RadioAdded handlers use stF6K, so it has to be set before they can run.
+         stF6K = this;     // Always set after stSetup is created
          API.RadioAdded += new API.RadioAddedEventHandler(API_RadioAdded);
          API.RadioRemoved += new API.RadioRemovedEventHandler(API_RadioRemoved);
          API.Init();
          API.ProgramName = "DDUtil_V4";
-         // RadioAdded handlers use stF6K, so it has to be set before they can run.
-         stF6K = this;     // Always set after stSetup is created
          
 
          Setup.stSetup.State["_ZZKS"] = 7; 
@@ -1785,7 +1780,6 @@ namespace DDUtil_V4
                               _mode0 = slice0.DemodMode;
                               _freq0 = slice0.Freq;
                               Setup.stSetup.vfoA = FreqToCat(slice0.Freq);
-                              SetTXfreq();
                               Setup.stSetup.catClient.Send("IF;");
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -1794,6 +1788,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 0;
                                  _TXmode = _mode0;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
@@ -1834,7 +1829,6 @@ namespace DDUtil_V4
                               Setup.stSetup.catClient.Send("IF;");
                               _freq1 = slice1.Freq;
                               Setup.stSetup.vfoB = FreqToCat(slice1.Freq);
-                              SetTXfreq();
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
                               if (slice1.IsTransmitSlice)
@@ -1842,6 +1836,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 1;
                                  _TXmode = _mode1;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
@@ -1874,7 +1869,6 @@ namespace DDUtil_V4
                               slice2.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice2_PropertyChanged);
                               _freq2 = slice2.Freq;
                               Setup.stSetup.vfoC = FreqToCat(slice2.Freq);
-                              SetTXfreq();
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
                               if (slice2.IsTransmitSlice)
@@ -1882,6 +1876,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 2;
                                  _TXmode = _mode2;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
@@ -1914,7 +1909,6 @@ namespace DDUtil_V4
                               slice3.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice3_PropertyChanged);
                               _freq3 = slice3.Freq;
                               Setup.stSetup.vfoD = FreqToCat(slice3.Freq);
-                              SetTXfreq();
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
                               if (slice3.IsTransmitSlice)
@@ -1922,6 +1916,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 3;
                                  _TXmode = _mode3;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
@@ -1954,7 +1949,6 @@ namespace DDUtil_V4
                               slice4.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice4_PropertyChanged);
                               _freq4 = slice4.Freq;
                               Setup.stSetup.vfoE = FreqToCat(slice4.Freq);
-                              SetTXfreq();
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
                               if (slice4.IsTransmitSlice)
@@ -1962,6 +1956,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 4;
                                  _TXmode = _mode4;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
@@ -1994,7 +1989,6 @@ namespace DDUtil_V4
                               slice5.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice5_PropertyChanged);
                               _freq5 = slice5.Freq;
                               Setup.stSetup.vfoF = FreqToCat(slice5.Freq);
-                              SetTXfreq();
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
                               if (slice5.IsTransmitSlice)
@@ -2002,6 +1996,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 5;
                                  _TXmode = _mode5;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
@@ -2034,7 +2029,6 @@ namespace DDUtil_V4
                               slice6.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice6_PropertyChanged);
                               _freq6 = slice6.Freq;
                               Setup.stSetup.vfoG = FreqToCat(slice6.Freq);
-                              SetTXfreq();
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
                               if (slice6.IsTransmitSlice)
@@ -2042,6 +2036,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 6;
                                  _TXmode = _mode6;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
@@ -2074,7 +2069,6 @@ namespace DDUtil_V4
                               slice7.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice7_PropertyChanged);
                               _freq7 = slice7.Freq;
                               Setup.stSetup.vfoH = FreqToCat(slice7.Freq);
-                              SetTXfreq();
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
                               if (slice7.IsTransmitSlice)
@@ -2082,12 +2076,16 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 7;
                                  _TXmode = _mode7;
                               }
+                              SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
                               break;
                         }
                      }
-                     catch { }
+                     catch (Exception ex)
+                     {
+                        Setup.stSetup.WriteError(ex, "Slice " + slc.Index);
+                     }
                      break;
                   }
             }
@@ -2384,7 +2382,7 @@ namespace DDUtil_V4
             _RXfilHigh = slice1.FilterHigh;
             _RXfilLow = slice1.FilterLow;
             _dspFilter1 = slice1.FilterHigh - slice1.FilterLow;
-            Setup.stSetup.State["_ZZFJ"] = _dspFilter1;
+            Setup.stSetup.State["_ZZFJ"] = FilterToZZFI(_mode1, _dspFilter1.ToString());
             switch (e.PropertyName)
             {
                case "Active":
@@ -2462,9 +2460,7 @@ namespace DDUtil_V4
                   if (_oldmode1 == slice1.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode1 = _mode1 = slice1.DemodMode;
                   Setup.stSetup._f6mode1 = F6ModeToF6Index(_mode1);
-                  // _oldmode1 was set equal to _mode1 on the line above, so this condition is
-                  // never true and the block does not run.
-                  if (_RXactiveSlice == 1 && _oldmode1 != _mode1)
+                  if (_RXactiveSlice == 1 && _TXactiveSlice != 1)
                   {
                      _RXmode = _mode1;
                      F6TuneStep(_mode1);
@@ -2624,7 +2620,7 @@ namespace DDUtil_V4
                   if (_oldmode2 == slice2.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode2 = _mode2 = slice2.DemodMode;
                   F6ModeToF6Index(_mode2);
-                  if (_RXactiveSlice == 2 && _oldmode2 != _mode2)
+                  if (_RXactiveSlice == 2 && _TXactiveSlice != 2)
                   {
                      F6TuneStep(_mode2);
                      F6ModeChange();
@@ -2769,7 +2765,7 @@ namespace DDUtil_V4
                   if (_oldmode3 == slice3.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode3 = _mode3 = slice3.DemodMode;
                   F6ModeToF6Index(_mode3);
-                  if (_RXactiveSlice == 3 && _oldmode3 != _mode3)
+                  if (_RXactiveSlice == 3 && _TXactiveSlice != 3)
                   {
                      F6TuneStep(_mode3);
                      F6ModeChange();
@@ -2913,7 +2909,7 @@ namespace DDUtil_V4
                   if (_oldmode4 == slice4.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode4 = _mode4 = slice4.DemodMode;
                   F6ModeToF6Index(_mode4);
-                  if (_RXactiveSlice == 4 && _oldmode4 != _mode4)
+                  if (_RXactiveSlice == 4 && _TXactiveSlice != 4)
                   {
                      F6TuneStep(_mode4);
                      F6ModeChange();
@@ -3057,7 +3053,7 @@ namespace DDUtil_V4
                   if (_oldmode5 == slice5.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode5 = _mode5 = slice5.DemodMode;
                   F6ModeToF6Index(_mode5);
-                  if (_RXactiveSlice == 5 && _oldmode5 != _mode5)
+                  if (_RXactiveSlice == 5 && _TXactiveSlice != 5)
                   {
                      F6TuneStep(_mode5);
                      F6ModeChange();
@@ -3200,7 +3196,7 @@ namespace DDUtil_V4
                   if (_oldmode6 == slice6.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode6 = _mode6 = slice6.DemodMode;
                   F6ModeToF6Index(_mode6);
-                  if (_RXactiveSlice == 6 && _oldmode6 != _mode6)
+                  if (_RXactiveSlice == 6 && _TXactiveSlice != 6)
                   {
                      F6TuneStep(_mode6);
                      F6ModeChange();
@@ -3343,7 +3339,7 @@ namespace DDUtil_V4
                   if (_oldmode7 == slice7.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode7 = _mode7 = slice7.DemodMode;
                   F6ModeToF6Index(_mode7);
-                  if (_RXactiveSlice == 7 && _oldmode7 != _mode7)
+                  if (_RXactiveSlice == 7 && _TXactiveSlice != 7)
                   {
                      F6TuneStep(_mode7);
                      F6ModeChange();

@@ -78,14 +78,16 @@ namespace DDUtil_V4
         // ==========================================================
         // **********************************************************
         private void btnCalClear_Click( object sender, EventArgs e ) {
-            this.calOffset = 0;
-            SetSatCalOffset( calOffset.ToString() );
+            // Zero without the pitch that tune adds while it is on.
+            this.calOffset = this.tuneCal;
+            SetSatCalOffset( ( calOffset - this.tuneCal ).ToString() );
             }
         // **********************************************************
         private void btnCalSave_Click( object sender, EventArgs e ) {
             // Only satellites listed here are persisted; any other name (including AO-85 and
             // SO-50, which load as 0) falls to default, and set.Save() still runs with nothing
-            // changed.
+            // changed. The offset is saved without the pitch that tune adds while it is on.
+            int calOffset = this.calOffset - this.tuneCal;
             switch( Sat.stSat.Curr_Sat ) {
                 case "AO-7":
                     set.SatTxCalAO7b = calOffset;
@@ -118,19 +120,22 @@ namespace DDUtil_V4
             }
         // **********************************************************
         private void btnCalTune_Click( object sender, EventArgs e ) {
-            // Toggles tune by the radio's mox flag, so on and off states must stay paired: the
-            // pitch added on turn-on is subtracted here by the tuneCal remembered at that time.
-            // tuneCal is not reset, so a second turn-off without a turn-on subtracts it again.
+            // Toggles tune by the radio's mox flag: the pitch added on turn-on is subtracted here
+            // by the tuneCal remembered at that time, then cleared, so a turn-off without a
+            // turn-on subtracts nothing. A turn-on after tune ended elsewhere first takes away
+            // the pitch still held.
             if( F6K.stF6K._mox ) {                // If turning off Tune
                         F6K.stF6K.this_radio.TXTune = false;
                         if( this.tuneCal != 0 )
                             calOffset -= this.tuneCal;
+                        this.tuneCal = 0;
                         }
                     else {                                // If turning on Tune
                         // Compensation is the CW pitch with a sign set by sideband. Example: pitch
                         // 600 on USB makes tuneCal -600, so an offset of 250 becomes -350 while
                         // tuning; on LSB it becomes 850. Other modes add nothing.
                         cwp = F6K.stF6K.this_radio.CWPitch;
+                        calOffset -= this.tuneCal;
                        
                         switch( F6K.stF6K.slice1.DemodMode) {
                         case "USB":
@@ -146,8 +151,8 @@ namespace DDUtil_V4
                                 break;
                             }
 
-                        // The offset changes before transmit starts. The text box is not refreshed
-                        // here, so it keeps showing the value without the pitch.
+                        // The offset changes before transmit starts. The text box keeps showing the
+                        // value without the pitch, as do the buttons, Save and a typed value.
                         calOffset += this.tuneCal;
                         F6K.stF6K.this_radio.TXTune = true;
                         }
@@ -155,32 +160,32 @@ namespace DDUtil_V4
         // **********************************************************
         private void btnCalUp10_Click( object sender, EventArgs e ) {
             calOffset += 10;
-            SetSatCalOffset( calOffset.ToString() );
+            SetSatCalOffset( ( calOffset - this.tuneCal ).ToString() );
             }
         // **********************************************************
         private void btnCalUp100_Click( object sender, EventArgs e ) {
             calOffset += 100;
-            SetSatCalOffset( calOffset.ToString() );
+            SetSatCalOffset( ( calOffset - this.tuneCal ).ToString() );
             }
         // **********************************************************
         private void btnCalUp1000_Click( object sender, EventArgs e ) {
             calOffset += 1000;
-            SetSatCalOffset( calOffset.ToString() );
+            SetSatCalOffset( ( calOffset - this.tuneCal ).ToString() );
             }
         // **********************************************************
         private void btnCalDn10_Click( object sender, EventArgs e ) {
             calOffset -= 10;
-            SetSatCalOffset( calOffset.ToString() );
+            SetSatCalOffset( ( calOffset - this.tuneCal ).ToString() );
             }
         // **********************************************************
         private void btnCalDn100_Click( object sender, EventArgs e ) {
             calOffset -= 100;
-            SetSatCalOffset( calOffset.ToString() );
+            SetSatCalOffset( ( calOffset - this.tuneCal ).ToString() );
             }
         // **********************************************************
         private void btnCalDn1000_Click( object sender, EventArgs e ) {
             calOffset -= 1000;
-            SetSatCalOffset( calOffset.ToString() );
+            SetSatCalOffset( ( calOffset - this.tuneCal ).ToString() );
             }
         // ==========================================================
 
@@ -216,7 +221,7 @@ namespace DDUtil_V4
                 // text.
                 if( !int.TryParse( this.txtCalOffset.Text, out value ) )
                     return;
-                calOffset = value;
+                calOffset = value + this.tuneCal;
                 // Enter commits and saves at once; the event args are passed as null, which the
                 // save handler never reads.
                 btnCalSave_Click( sender, null );
@@ -229,7 +234,7 @@ namespace DDUtil_V4
             int value;
             if (!int.TryParse(this.txtCalOffset.Text, out value))
                 return;
-            calOffset = value;
+            calOffset = value + this.tuneCal;
             // Leaving the box also saves, so editing then clicking a button saves the typed value
             // before that button acts.
             btnCalSave_Click(sender, null);

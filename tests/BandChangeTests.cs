@@ -24,14 +24,26 @@ namespace DDUtil_V4.Tests
 		{
 			App.Start();
 			Settings.Default.pwr5 = "50";
-			Settings.Default.txtSSB = "20";
+			Settings.Default.txtSSB = "25";
 			Amplifier(true, true);
 			App.TuneSlice0("7.1", "CW");
 			App.Radio("slice 0 DemodMode=USB");
 			App.Cat();
 			App.Radio("slice 0 Freq=14.2");
-			Assert.Contains("ZZPC060;", App.Cat("ZZPC"));
+			Assert.Contains("ZZPC062;", App.Cat("ZZPC"));
 			Assert.Equal(Color.Lime, App.Ui(() => Misc.stMisc.btnByp.BackColor));
+
+			// Drive lock sends back the same whole-watt level.
+			Settings.Default.chkDriveLock = true;
+			try
+			{
+				App.Radio("set RFPower=77");
+				Assert.Contains("ZZPC062;", App.Cat("ZZPC"));
+			}
+			finally
+			{
+				Settings.Default.chkDriveLock = false;
+			}
 		}
 
 		[Fact]

@@ -1,3 +1,5 @@
+using System.Reflection;
+using System.Windows.Forms;
 using DDUtil_V4.Properties;
 using Xunit;
 
@@ -24,6 +26,52 @@ namespace DDUtil_V4.Tests
 			// A slice line without a frequency leaves the VFO as it was.
 			App.Radio("slice 0 Mute=True");
 			Assert.Equal("00007100000", Setup.stSetup.vfoA);
+		}
+
+		[Fact]
+		public void ModeOfTheReceiveSliceFollowsTheRadio()
+		{
+			App.Start();
+			App.TuneSlice0("14.025", "CW");
+			App.Radio("slice 1 Freq=14.2 DemodMode=USB");
+			App.Radio("slice 0 Active=False");
+			App.Radio("slice 1 Active=True");
+			try
+			{
+				App.Radio("slice 1 DemodMode=LSB");
+				Assert.Equal("LSB", F6K.stF6K._RXmode);
+				Assert.Equal("CW", F6K.stF6K._TXmode);
+			}
+			finally
+			{
+				App.Radio("slice 1 Active=False");
+				App.Radio("slice 0 Active=True");
+			}
+		}
+
+		[Fact]
+		public void ConnectingTakesTheModeOfTheTransmitSlice()
+		{
+			App.Start();
+			App.Radio("radio Serial=5555-0002 Model=FLEX-6400 Nickname=Second IP=127.0.0.1 Version=1.0.0.0");
+			App.Radio("slice 0 Freq=7.1 DemodMode=LSB Active=True");
+			App.Radio("slice 1 Freq=14.2 DemodMode=USB IsTransmitSlice=True");
+			Assert.Equal("00014200000", F6K.stF6K._TXfreq);
+			App.Radio("radio Serial=5555-0003 Model=FLEX-6400 Nickname=Third IP=127.0.0.1 Version=1.0.0.0");
+			App.Radio("slice 0 Freq=14.025 DemodMode=CW Active=True IsTransmitSlice=True");
+			Assert.Equal("CW", F6K.stF6K._TXmode);
+
+			// Choosing the first of them again in Setup's grid connects it.
+			App.Radio("radio Serial=5555-0002");
+			App.Ui(() =>
+			{
+				DataGridView grid = Setup.stSetup.DataGrid1;
+				foreach (DataGridViewRow row in grid.Rows)
+					if ((string)row.Cells[2].Value == "5555-0002")
+						typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+			});
+			Assert.Equal("USB", F6K.stF6K._TXmode);
+			Assert.Equal("00014200000", F6K.stF6K._TXfreq);
 		}
 
 		[Fact]

@@ -64,6 +64,34 @@ namespace DDUtil_V4.Tests
 				Assert.False(F6K.stF6K.this_radio.TXTune);
 				Assert.Equal(offset, SatCalib.stSatCalib.calOffset);
 			}
+
+			// Tune pressed while the radio transmits for another reason takes no pitch away.
+			int before = SatCalib.stSatCalib.calOffset;
+			App.Radio("set InterlockState=Transmitting");
+			Press("btnCalTune");
+			App.Radio("set InterlockState=Receiving");
+			Assert.Equal(before, SatCalib.stSatCalib.calOffset);
+
+			// While tuning, the box, Save and a typed offset all stand without the pitch.
+			App.Radio("slice 1 DemodMode=USB");
+			Press("btnCalTune");
+			Press("btnCalTune"); // tune ended elsewhere, so this turns it on again
+			Assert.Equal(before - 600, SatCalib.stSatCalib.calOffset);
+			Press("btnCalUp10");
+			Assert.Equal((before + 10).ToString(), App.Ui(() => SatCalib.stSatCalib.Controls["txtCalOffset"].Text));
+			Press("btnCalSave");
+			Assert.Equal(before + 10, Settings.Default.SatTxCalAO7b);
+			App.Ui(() =>
+			{
+				SatCalib.stSatCalib.ActiveControl = SatCalib.stSatCalib.Controls["txtCalOffset"];
+				SatCalib.stSatCalib.Controls["txtCalOffset"].Text = "250";
+				SatCalib.stSatCalib.ActiveControl = SatCalib.stSatCalib.Controls["btnCalClear"];
+			});
+			Assert.Equal(250, Settings.Default.SatTxCalAO7b);
+			App.Radio("set InterlockState=Transmitting");
+			Press("btnCalTune");
+			App.Radio("set InterlockState=Receiving");
+			Assert.Equal(250, SatCalib.stSatCalib.calOffset);
 		}
 	}
 }

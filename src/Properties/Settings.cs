@@ -525,7 +525,7 @@ namespace DDUtil_V4.Properties
         [UserScopedSetting,
         SettingsProvider(typeof(PortableSettingsProvider))]
         [DebuggerNonUserCode]
-        [DefaultSettingValue("-199.00")]
+        [DefaultSettingValue("-100.00")]
         [SettingsManageability(SettingsManageability.Roaming)]
         public string Longitude
         {
