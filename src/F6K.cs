@@ -309,8 +309,9 @@ namespace DDUtil_V4
                   if (!Setup.stSetup.chkAmp6.Checked && Setup.stSetup.band == "006") { Setup.stSetup.btnByp_Click(null, null); }
 
                   // With chkNoBdChg on, any band change after the first one (tracked by COBC)
-                  // toggles bypass once, and then COBC records the new band.
-                  if (Setup.stSetup.chkNoBdChg.Checked && Setup.stSetup.lastBand != "" && Setup.stSetup.COBC != Setup.stSetup.band)
+                  // switches to bypass, unless a case above already did, and then COBC records
+                  // the new band.
+                  if (Setup.stSetup.stsOper && Setup.stSetup.chkNoBdChg.Checked && Setup.stSetup.lastBand != "" && Setup.stSetup.COBC != Setup.stSetup.band)
                   {
                      Setup.stSetup.btnByp_Click(null, null);
                      Setup.stSetup.COBC = Setup.stSetup.band;
@@ -559,10 +560,9 @@ namespace DDUtil_V4
                         // and 2800 give 2700, which maps to "03" for SSB.
                         _dspFilter0 = slice0.FilterHigh - slice0.FilterLow;
                         Setup.stSetup.State["_ZZFI"] = FilterToZZFI(slice0.DemodMode, _dspFilter0.ToString());
-                        Setup.stSetup.memMode = _RXmode = _mode0 = slice0.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode0 = _mode0 = slice0.DemodMode;
                         Setup.stSetup._f6mode0 = F6ModeToF6Index(_mode0);
-                        F6ModeChange();
-                        _freq0 = slice0.Freq;
+                        _oldfreq0 = _freq0 = slice0.Freq;
                         _RXfreq = Setup.stSetup.vfoA = FreqToCat(slice0.Freq);
 
                         if (Setup.stSetup.KnobPort.IsOpen)
@@ -571,6 +571,7 @@ namespace DDUtil_V4
                         if (slice0.IsTransmitSlice) _TXactiveSlice = 0;
                         if (_TXactiveSlice == 0)
                            _TXmode = _mode0;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -615,10 +616,9 @@ namespace DDUtil_V4
                         if (slice1.XITOn) Misc.stMisc.SetbtnXIT("ON");
                         else Misc.stMisc.SetbtnXIT("OFF");
 
-                        Setup.stSetup.memMode = _RXmode = _mode1 = slice1.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode1 = _mode1 = slice1.DemodMode;
                         Setup.stSetup._f6mode1 = F6ModeToF6Index(_mode1);
-                        F6ModeChange();
-                        _freq1 = slice1.Freq;
+                        _oldfreq1 = _freq1 = slice1.Freq;
                         Setup.stSetup.vfoB = FreqToCat(slice1.Freq);
                         if (_RXactiveSlice == 1)
                         {
@@ -629,6 +629,7 @@ namespace DDUtil_V4
                         if (slice1.IsTransmitSlice) _TXactiveSlice = 1;
                         if (_TXactiveSlice == 1)
                            _TXmode = _mode1;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -665,10 +666,9 @@ namespace DDUtil_V4
                         if (slice2.XITOn) Misc.stMisc.SetbtnXIT("ON");
                         else Misc.stMisc.SetbtnXIT("OFF");
 
-                        Setup.stSetup.memMode = _RXmode = _mode2 = slice2.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode2 = _mode2 = slice2.DemodMode;
                         F6ModeToF6Index(_mode2);
-                        F6ModeChange();
-                        _freq2 = slice2.Freq;
+                        _oldfreq2 = _freq2 = slice2.Freq;
                         Setup.stSetup.vfoC = FreqToCat(slice2.Freq);
                         if (_RXactiveSlice == 2)
                         {
@@ -679,6 +679,7 @@ namespace DDUtil_V4
                         if (slice2.IsTransmitSlice) _TXactiveSlice = 2;
                         if (_TXactiveSlice == 2)
                            _TXmode = _mode2;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -715,10 +716,9 @@ namespace DDUtil_V4
                         if (slice3.XITOn) Misc.stMisc.SetbtnXIT("ON");
                         else Misc.stMisc.SetbtnXIT("OFF");
 
-                        Setup.stSetup.memMode = _RXmode = _mode3 = slice3.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode3 = _mode3 = slice3.DemodMode;
                         F6ModeToF6Index(_mode3);
-                        F6ModeChange();
-                        _freq3 = slice3.Freq;
+                        _oldfreq3 = _freq3 = slice3.Freq;
                         Setup.stSetup.vfoD = FreqToCat(slice3.Freq); 
                         if (_RXactiveSlice == 3)
                         {
@@ -729,6 +729,7 @@ namespace DDUtil_V4
                         if (slice3.IsTransmitSlice) _TXactiveSlice = 3;
                         if (_TXactiveSlice == 3)
                            _TXmode = _mode3;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -765,10 +766,9 @@ namespace DDUtil_V4
                         if (slice4.XITOn) Misc.stMisc.SetbtnXIT("ON");
                         else Misc.stMisc.SetbtnXIT("OFF");
 
-                        Setup.stSetup.memMode = _RXmode = _mode4 = slice4.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode4 = _mode4 = slice4.DemodMode;
                         F6ModeToF6Index(_mode4);
-                        F6ModeChange();
-                        _freq4 = slice4.Freq;
+                        _oldfreq4 = _freq4 = slice4.Freq;
                         Setup.stSetup.vfoE = FreqToCat(slice4.Freq);
                         if (_RXactiveSlice == 4)
                         {
@@ -779,6 +779,7 @@ namespace DDUtil_V4
                         if (slice4.IsTransmitSlice) _TXactiveSlice = 4;
                         if (_TXactiveSlice == 4)
                            _TXmode = _mode4;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -815,10 +816,9 @@ namespace DDUtil_V4
                         if (slice5.XITOn) Misc.stMisc.SetbtnXIT("ON");
                         else Misc.stMisc.SetbtnXIT("OFF");
 
-                        Setup.stSetup.memMode = _RXmode = _mode5 = slice5.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode5 = _mode5 = slice5.DemodMode;
                         F6ModeToF6Index(_mode5);
-                        F6ModeChange();
-                        _freq5 = slice5.Freq;
+                        _oldfreq5 = _freq5 = slice5.Freq;
                         Setup.stSetup.vfoF = FreqToCat(slice5.Freq);
                         if (_RXactiveSlice == 5)
                         {
@@ -829,6 +829,7 @@ namespace DDUtil_V4
                         if (slice5.IsTransmitSlice) _TXactiveSlice = 5;
                         if (_TXactiveSlice == 5)
                            _TXmode = _mode5;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -865,10 +866,9 @@ namespace DDUtil_V4
                         if (slice6.XITOn) Misc.stMisc.SetbtnXIT("ON");
                         else Misc.stMisc.SetbtnXIT("OFF");
 
-                        Setup.stSetup.memMode = _RXmode = _mode6 = slice6.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode6 = _mode6 = slice6.DemodMode;
                         F6ModeToF6Index(_mode6);
-                        F6ModeChange();
-                        _freq6 = slice6.Freq;
+                        _oldfreq6 = _freq6 = slice6.Freq;
                         Setup.stSetup.vfoG = FreqToCat(slice6.Freq);
                         if (_RXactiveSlice == 6)
                         {
@@ -879,6 +879,7 @@ namespace DDUtil_V4
                         if (slice6.IsTransmitSlice) _TXactiveSlice = 6;
                         if (_TXactiveSlice == 6)
                            _TXmode = _mode6;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -915,10 +916,9 @@ namespace DDUtil_V4
                         if (slice7.XITOn) Misc.stMisc.SetbtnXIT("ON");
                         else Misc.stMisc.SetbtnXIT("OFF");
 
-                        Setup.stSetup.memMode = _RXmode = _mode7 = slice7.DemodMode;
+                        Setup.stSetup.memMode = _RXmode = _oldmode7 = _mode7 = slice7.DemodMode;
                         F6ModeToF6Index(_mode7);
-                        F6ModeChange();
-                        _freq7 = slice7.Freq;
+                        _oldfreq7 = _freq7 = slice7.Freq;
                         Setup.stSetup.vfoH = FreqToCat(slice7.Freq);
                         if (_RXactiveSlice == 7)
                         {
@@ -929,6 +929,7 @@ namespace DDUtil_V4
                         if (slice7.IsTransmitSlice) _TXactiveSlice = 7;
                         if (_TXactiveSlice == 7)
                            _TXmode = _mode7;
+                        F6ModeChange();
                         SetTXfreq();
                         FreqToBand();
                         Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -951,6 +952,7 @@ namespace DDUtil_V4
             // TXlines must be at least three characters long, one '1' or '0' per TX line. A
             // shorter string throws, and the exception is reported by the catch below.
             string txLines = set.TXlines; // each change below saves TXlines again
+            _tx1 = txLines.Substring(0, 1); _tx2 = txLines.Substring(1, 1); _tx3 = txLines.Substring(2, 1);
             this_radio.TX1Enabled = (txLines.Substring(0, 1) == "1") ? true : false;
             this_radio.TX2Enabled = (txLines.Substring(1, 1) == "1") ? true : false;
             this_radio.TX3Enabled = (txLines.Substring(2, 1) == "1") ? true : false;
@@ -1767,9 +1769,8 @@ namespace DDUtil_V4
                               _RXactiveSlice = 0;
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                               _RXfreq = FreqToCat(slice0.Freq);
-                              Setup.stSetup.memMode = _mode0 = slice0.DemodMode;
+                              Setup.stSetup.memMode = _oldmode0 = _mode0 = slice0.DemodMode;
                               F6ModeToF6Index(_mode0);
-                              F6ModeChange();
                               if (slice0.Panadapter != null)
                               {
                                  pan0 = slice0.Panadapter;
@@ -1778,7 +1779,7 @@ namespace DDUtil_V4
                               slice0.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice0_PropertyChanged);
                               slice0.SMeterDataReady += new Slice.SMeterDataReadyEventHandler(slice0_SMeterDataReady);
                               _mode0 = slice0.DemodMode;
-                              _freq0 = slice0.Freq;
+                              _oldfreq0 = _freq0 = slice0.Freq;
                               Setup.stSetup.vfoA = FreqToCat(slice0.Freq);
                               Setup.stSetup.catClient.Send("IF;");
                               Setup.stSetup.freqTimer.Stop();
@@ -1788,6 +1789,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 0;
                                  _TXmode = _mode0;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -1821,13 +1823,12 @@ namespace DDUtil_V4
                               _RXactiveSlice = 1;
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                               _RXfreq = FreqToCat(slice1.Freq);
-                              Setup.stSetup.memMode = _mode1 = slice1.DemodMode;
+                              Setup.stSetup.memMode = _oldmode1 = _mode1 = slice1.DemodMode;
                               F6ModeToF6Index(_mode1);
-                              F6ModeChange();
                               slice1.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice1_PropertyChanged);
                               slice1.SMeterDataReady += new Slice.SMeterDataReadyEventHandler(slice1_SMeterDataReady);
                               Setup.stSetup.catClient.Send("IF;");
-                              _freq1 = slice1.Freq;
+                              _oldfreq1 = _freq1 = slice1.Freq;
                               Setup.stSetup.vfoB = FreqToCat(slice1.Freq);
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -1836,6 +1837,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 1;
                                  _TXmode = _mode1;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -1863,11 +1865,10 @@ namespace DDUtil_V4
                               _RXactiveSlice = 2;
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                               _RXfreq = FreqToCat(slice2.Freq);
-                              Setup.stSetup.memMode = _mode2 = slice2.DemodMode;
+                              Setup.stSetup.memMode = _oldmode2 = _mode2 = slice2.DemodMode;
                               F6ModeToF6Index(_mode2);
-                              F6ModeChange();
                               slice2.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice2_PropertyChanged);
-                              _freq2 = slice2.Freq;
+                              _oldfreq2 = _freq2 = slice2.Freq;
                               Setup.stSetup.vfoC = FreqToCat(slice2.Freq);
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -1876,6 +1877,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 2;
                                  _TXmode = _mode2;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -1903,11 +1905,10 @@ namespace DDUtil_V4
                               _RXactiveSlice = 3;
                               _RXfreq = FreqToCat(slice3.Freq);
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
-                              Setup.stSetup.memMode = _mode3 = slice3.DemodMode;
+                              Setup.stSetup.memMode = _oldmode3 = _mode3 = slice3.DemodMode;
                               F6ModeToF6Index(_mode3);
-                              F6ModeChange();
                               slice3.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice3_PropertyChanged);
-                              _freq3 = slice3.Freq;
+                              _oldfreq3 = _freq3 = slice3.Freq;
                               Setup.stSetup.vfoD = FreqToCat(slice3.Freq);
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -1916,6 +1917,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 3;
                                  _TXmode = _mode3;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -1943,11 +1945,10 @@ namespace DDUtil_V4
                               _RXactiveSlice = 4;
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                               _RXfreq = FreqToCat(slice4.Freq);
-                              Setup.stSetup.memMode = _mode4 = slice4.DemodMode;
+                              Setup.stSetup.memMode = _oldmode4 = _mode4 = slice4.DemodMode;
                               F6ModeToF6Index(_mode4);
-                              F6ModeChange();
                               slice4.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice4_PropertyChanged);
-                              _freq4 = slice4.Freq;
+                              _oldfreq4 = _freq4 = slice4.Freq;
                               Setup.stSetup.vfoE = FreqToCat(slice4.Freq);
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -1956,6 +1957,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 4;
                                  _TXmode = _mode4;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -1983,11 +1985,10 @@ namespace DDUtil_V4
                               _RXactiveSlice = 5;
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                               _RXfreq = FreqToCat(slice5.Freq);
-                              Setup.stSetup.memMode = _mode5 = slice5.DemodMode;
+                              Setup.stSetup.memMode = _oldmode5 = _mode5 = slice5.DemodMode;
                               F6ModeToF6Index(_mode5);
-                              F6ModeChange();
                               slice5.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice5_PropertyChanged);
-                              _freq5 = slice5.Freq;
+                              _oldfreq5 = _freq5 = slice5.Freq;
                               Setup.stSetup.vfoF = FreqToCat(slice5.Freq);
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -1996,6 +1997,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 5;
                                  _TXmode = _mode5;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -2023,11 +2025,10 @@ namespace DDUtil_V4
                               _RXactiveSlice = 6;
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                               _RXfreq = FreqToCat(slice6.Freq);
-                              Setup.stSetup.memMode = _mode6 = slice6.DemodMode;
+                              Setup.stSetup.memMode = _oldmode6 = _mode6 = slice6.DemodMode;
                               F6ModeToF6Index(_mode6);
-                              F6ModeChange();
                               slice6.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice6_PropertyChanged);
-                              _freq6 = slice6.Freq;
+                              _oldfreq6 = _freq6 = slice6.Freq;
                               Setup.stSetup.vfoG = FreqToCat(slice6.Freq);
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -2036,6 +2037,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 6;
                                  _TXmode = _mode6;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -2063,11 +2065,10 @@ namespace DDUtil_V4
                               _RXactiveSlice = 7;
                               Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                               _RXfreq = FreqToCat(slice7.Freq);
-                              Setup.stSetup.memMode = _mode7 = slice7.DemodMode;
+                              Setup.stSetup.memMode = _oldmode7 = _mode7 = slice7.DemodMode;
                               F6ModeToF6Index(_mode7);
-                              F6ModeChange();
                               slice7.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(slice7_PropertyChanged);
-                              _freq7 = slice7.Freq;
+                              _oldfreq7 = _freq7 = slice7.Freq;
                               Setup.stSetup.vfoH = FreqToCat(slice7.Freq);
                               Setup.stSetup.freqTimer.Stop();
                               Setup.stSetup.freqTimer.Start();
@@ -2076,6 +2077,7 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 7;
                                  _TXmode = _mode7;
                               }
+                              F6ModeChange();
                               SetTXfreq();
                               FreqToBand();
                               Setup.stSetup.DoBandChg(Setup.stSetup.band);
@@ -3530,7 +3532,7 @@ namespace DDUtil_V4
          if (Setup.stSetup.chkA2K.Checked) Setup.stSetup.DoA2kAmp(_TXfreq);
          if (Setup.stSetup.chkA87.Checked) Setup.stSetup.DoA87Amp(_TXfreq);
          if (Setup.stSetup.chkA95.Checked) Setup.stSetup.DoA95Amp(_TXfreq);
-         if (Setup.stSetup.chkHeros.Checked)
+         if (Setup.stSetup.chkHeros.Checked && Setup.stSetup.HerosPort.IsOpen)
          {
             Setup.stSetup.HerosPort.Write("FA" + _TXfreq + ";");
             Setup.stSetup.HerosPort.Write("FA;");

@@ -54,7 +54,8 @@ namespace DDUtil_V4.Tests
 			Settings.Default.def11 = "30";
 			Amplifier(true, false);
 			App.TuneSlice0("7.1", "USB");
-			App.Ui(() => Setup.stSetup.chkAmp20.Checked = false);
+			// Bypass on band change does not undo the bypass of a band without amplifier.
+			App.Ui(() => { Setup.stSetup.chkAmp20.Checked = false; Setup.stSetup.chkNoBdChg.Checked = true; });
 			try
 			{
 				App.Cat();
@@ -67,7 +68,7 @@ namespace DDUtil_V4.Tests
 			}
 			finally
 			{
-				App.Ui(() => Setup.stSetup.chkAmp20.Checked = true);
+				App.Ui(() => { Setup.stSetup.chkAmp20.Checked = true; Setup.stSetup.chkNoBdChg.Checked = false; });
 			}
 		}
 	}

@@ -14,9 +14,18 @@ namespace DDUtil_V4.Tests
 			App.TuneSlice0("14.025", "CW");
 			App.KPA15.Read();
 			App.KAT.Read();
-			App.Radio("slice 0 Freq=14.026");
-			Assert.Contains("FA00014026000;", App.KPA15.Read("FA00014026000;"));
-			Assert.Contains("FA00014026000;", App.KAT.Read("FA00014026000;"));
+			// A ticked device whose port is not open leaves the others their updates.
+			App.Ui(() => Setup.stSetup.chkHeros.Checked = true);
+			try
+			{
+				App.Radio("slice 0 Freq=14.026");
+				Assert.Contains("FA00014026000;", App.KPA15.Read("FA00014026000;"));
+				Assert.Contains("FA00014026000;", App.KAT.Read("FA00014026000;"));
+			}
+			finally
+			{
+				App.Ui(() => Setup.stSetup.chkHeros.Checked = false);
+			}
 		}
 
 		[Fact]

@@ -55,11 +55,16 @@ namespace DDUtil_V4.Tests
 			App.Start();
 			App.Radio("radio Serial=5555-0002 Model=FLEX-6400 Nickname=Second IP=127.0.0.1 Version=1.0.0.0");
 			App.Radio("slice 0 Freq=7.1 DemodMode=LSB Active=True");
-			App.Radio("slice 1 Freq=14.2 DemodMode=USB IsTransmitSlice=True");
+			App.Radio("slice 1 Freq=14.2 DemodMode=DIGU IsTransmitSlice=True");
 			Assert.Equal("00014200000", F6K.stF6K._TXfreq);
+			Assert.Equal("DIGU", Setup.stSetup.LastMode);
+			App.Radio("slice 0 DemodMode=AM");
 			App.Radio("radio Serial=5555-0003 Model=FLEX-6400 Nickname=Third IP=127.0.0.1 Version=1.0.0.0");
 			App.Radio("slice 0 Freq=14.025 DemodMode=CW Active=True IsTransmitSlice=True");
 			Assert.Equal("CW", F6K.stF6K._TXmode);
+			// The new slice 0 follows a change to the mode that the earlier slice 0 had.
+			App.Radio("slice 0 DemodMode=AM");
+			Assert.Equal("AM", F6K.stF6K._TXmode);
 
 			// Choosing the first of them again in Setup's grid connects it.
 			App.Radio("radio Serial=5555-0002");
@@ -70,7 +75,8 @@ namespace DDUtil_V4.Tests
 					if ((string)row.Cells[2].Value == "5555-0002")
 						typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
 			});
-			Assert.Equal("USB", F6K.stF6K._TXmode);
+			Assert.Equal("DIGU", F6K.stF6K._TXmode);
+			Assert.Equal("DIGU", Setup.stSetup.LastMode);
 			Assert.Equal("00014200000", F6K.stF6K._TXfreq);
 		}
 
@@ -137,6 +143,18 @@ namespace DDUtil_V4.Tests
 			Assert.Equal("ok", App.Radio("radio Serial=5555-0001 Model=FLEX-6400 Nickname=Spare IP=127.0.0.1 Version=1.0.0.0"));
 			Assert.Equal("111", Settings.Default.TXlines);
 			Assert.True(F6K.stF6K.this_radio.TX3Enabled);
+
+			// A radio with a line already as saved keeps the saved lines.
+			Settings.Default.TXlines = "000";
+			try
+			{
+				App.Radio("radio Serial=5555-0004 Model=FLEX-6400 Nickname=Fourth IP=127.0.0.1 Version=1.0.0.0 TX1Enabled=True");
+				Assert.Equal("000", Settings.Default.TXlines);
+			}
+			finally
+			{
+				Settings.Default.TXlines = "111";
+			}
 		}
 	}
 }
