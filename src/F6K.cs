@@ -293,6 +293,9 @@ namespace DDUtil_V4
             if (Setup.stSetup.lastBand != Setup.stSetup.band)
             {  // ant script functions
                Setup.stSetup.lastBand = Setup.stSetup.band;
+               // COBC keeps the band handled last, also through the reruns that clear lastBand.
+               bool bandChanged = Setup.stSetup.COBC != "" && Setup.stSetup.COBC != Setup.stSetup.band;
+               Setup.stSetup.COBC = Setup.stSetup.band;
                // In this branch, when the amplifier is not enabled for the new band, btnByp_Click
                // is invoked.
                if (Setup.stSetup.stsOper)
@@ -309,9 +312,9 @@ namespace DDUtil_V4
                   if (!Setup.stSetup.chkAmp6.Checked && Setup.stSetup.band == "006") { Setup.stSetup.btnByp_Click(null, null); }
 
                   // With chkNoBdChg on, any band change after the first one (tracked by COBC)
-                  // switches to bypass, unless a case above already did, and then COBC records
-                  // the new band.
-                  if (Setup.stSetup.stsOper && Setup.stSetup.chkNoBdChg.Checked && Setup.stSetup.lastBand != "" && Setup.stSetup.COBC != Setup.stSetup.band)
+                  // switches to bypass, unless a case above already did; a rerun for the same
+                  // band is no band change.
+                  if (Setup.stSetup.stsOper && Setup.stSetup.chkNoBdChg.Checked && bandChanged)
                   {
                      Setup.stSetup.btnByp_Click(null, null);
                      Setup.stSetup.COBC = Setup.stSetup.band;
@@ -507,6 +510,9 @@ namespace DDUtil_V4
                    gui_client.Program,
                    gui_client.ClientHandle);
             }
+
+            foreach (Slice slice_ in sliceList)
+               if (slice_ != null && slice_.IsTransmitSlice) _TXactiveSlice = slice_.Index;
 
             foreach (Slice slice_ in sliceList)
             {
@@ -1085,7 +1091,7 @@ namespace DDUtil_V4
 
          /// Set Tx Modefactor
 
-         if (Setup.stSetup.stsOper && set.chkAutoExpert)
+         if (set.chkAutoExpert)
          {
             if (_TXmode == "LSB" || _TXmode == "USB")
             {
@@ -1119,7 +1125,7 @@ namespace DDUtil_V4
 
          /// Set Bypass Modefactor
          
-         if (!Setup.stSetup.stsOper && set.chkExpertBF)
+         if (set.chkExpertBF)
          {
             if (_TXmode == "LSB" || _TXmode == "USB")
             {
@@ -2462,11 +2468,11 @@ namespace DDUtil_V4
                   if (_oldmode1 == slice1.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode1 = _mode1 = slice1.DemodMode;
                   Setup.stSetup._f6mode1 = F6ModeToF6Index(_mode1);
-                  if (_RXactiveSlice == 1 && _TXactiveSlice != 1)
+                  if (_RXactiveSlice == 1)
                   {
                      _RXmode = _mode1;
                      F6TuneStep(_mode1);
-                     F6ModeChange();
+                     if (_TXactiveSlice != 1) F6ModeChange();
                      _RXmode = _mode1;
                   }
                   if (_TXactiveSlice == 1)
@@ -2622,10 +2628,10 @@ namespace DDUtil_V4
                   if (_oldmode2 == slice2.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode2 = _mode2 = slice2.DemodMode;
                   F6ModeToF6Index(_mode2);
-                  if (_RXactiveSlice == 2 && _TXactiveSlice != 2)
+                  if (_RXactiveSlice == 2)
                   {
                      F6TuneStep(_mode2);
-                     F6ModeChange();
+                     if (_TXactiveSlice != 2) F6ModeChange();
                      _RXmode = _mode2;
                   }
                   if (_TXactiveSlice == 2)
@@ -2767,10 +2773,10 @@ namespace DDUtil_V4
                   if (_oldmode3 == slice3.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode3 = _mode3 = slice3.DemodMode;
                   F6ModeToF6Index(_mode3);
-                  if (_RXactiveSlice == 3 && _TXactiveSlice != 3)
+                  if (_RXactiveSlice == 3)
                   {
                      F6TuneStep(_mode3);
-                     F6ModeChange();
+                     if (_TXactiveSlice != 3) F6ModeChange();
                      _RXmode = _mode3;
                   }
                   if (_TXactiveSlice == 3)
@@ -2911,10 +2917,10 @@ namespace DDUtil_V4
                   if (_oldmode4 == slice4.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode4 = _mode4 = slice4.DemodMode;
                   F6ModeToF6Index(_mode4);
-                  if (_RXactiveSlice == 4 && _TXactiveSlice != 4)
+                  if (_RXactiveSlice == 4)
                   {
                      F6TuneStep(_mode4);
-                     F6ModeChange();
+                     if (_TXactiveSlice != 4) F6ModeChange();
                      _RXmode = _mode4;
                   }
                   if (_TXactiveSlice == 4)
@@ -3055,10 +3061,10 @@ namespace DDUtil_V4
                   if (_oldmode5 == slice5.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode5 = _mode5 = slice5.DemodMode;
                   F6ModeToF6Index(_mode5);
-                  if (_RXactiveSlice == 5 && _TXactiveSlice != 5)
+                  if (_RXactiveSlice == 5)
                   {
                      F6TuneStep(_mode5);
-                     F6ModeChange();
+                     if (_TXactiveSlice != 5) F6ModeChange();
                      _RXmode = _mode5;
                   }
                   if (_TXactiveSlice == 5)
@@ -3198,10 +3204,10 @@ namespace DDUtil_V4
                   if (_oldmode6 == slice6.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode6 = _mode6 = slice6.DemodMode;
                   F6ModeToF6Index(_mode6);
-                  if (_RXactiveSlice == 6 && _TXactiveSlice != 6)
+                  if (_RXactiveSlice == 6)
                   {
                      F6TuneStep(_mode6);
-                     F6ModeChange();
+                     if (_TXactiveSlice != 6) F6ModeChange();
                      _RXmode = _mode6;
                   }
                   if (_TXactiveSlice == 6)
@@ -3341,10 +3347,10 @@ namespace DDUtil_V4
                   if (_oldmode7 == slice7.DemodMode) return;
                   Setup.stSetup.memMode = _oldmode7 = _mode7 = slice7.DemodMode;
                   F6ModeToF6Index(_mode7);
-                  if (_RXactiveSlice == 7 && _TXactiveSlice != 7)
+                  if (_RXactiveSlice == 7)
                   {
                      F6TuneStep(_mode7);
-                     F6ModeChange();
+                     if (_TXactiveSlice != 7) F6ModeChange();
                      _RXmode = _mode7;
                   }
                   if (_TXactiveSlice == 7)

@@ -243,7 +243,9 @@ namespace DDUtil_V4
         //
         public void LoadOffset() {
             // Satellite names must match btnCalSave_Click's cases exactly. An unknown name leaves
-            // calOffset at its previous value rather than zero.
+            // calOffset at its previous value rather than zero. The pitch that tune adds while it
+            // is on stays added to the loaded offset.
+            calOffset -= this.tuneCal;
             switch( Sat.stSat.Curr_Sat ) {
                 case "AO-7":
                     calOffset = set.SatTxCalAO7b;
@@ -279,6 +281,7 @@ namespace DDUtil_V4
                     break;
                 }
             SetSatCalOffset( calOffset.ToString() );
+            calOffset += this.tuneCal;
             }
 
         /// <summary>
@@ -287,6 +290,7 @@ namespace DDUtil_V4
         /// </summary>
         public void LoadOffset(string currSat)
         {
+            calOffset -= this.tuneCal;
             switch (currSat)
             {
                 case "AO-7":
@@ -323,6 +327,7 @@ namespace DDUtil_V4
                     break;
             }
             SetSatCalOffset(calOffset.ToString());
+            calOffset += this.tuneCal;
         }
 
         // Checks if the specified rectangle is visible on any screen

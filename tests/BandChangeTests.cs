@@ -52,22 +52,28 @@ namespace DDUtil_V4.Tests
 			App.Start();
 			Settings.Default.def5 = "40";
 			Settings.Default.def11 = "30";
+			Settings.Default.txtSSBbf = "50";
 			Amplifier(true, false);
-			App.TuneSlice0("7.1", "USB");
-			// Bypass on band change does not undo the bypass of a band without amplifier.
+			App.TuneSlice0("7.1", "CW");
 			App.Ui(() => { Setup.stSetup.chkAmp20.Checked = false; Setup.stSetup.chkNoBdChg.Checked = true; });
+			Settings.Default.chkExpertBF = true;
 			try
 			{
+				// A mode change in operate is no band change, and sets the bypass factor too.
+				App.Radio("slice 0 DemodMode=USB");
+				Assert.True(App.Ui(() => Setup.stSetup.stsOper));
 				App.Cat();
 				App.Radio("slice 0 Freq=14.2");
-				Assert.Contains("ZZPC040;", App.Cat("ZZPC"));
+				Assert.Contains("ZZPC060;", App.Cat("ZZPC060;"));
+				// Bypass on band change does not undo the bypass of a band without amplifier.
 				Assert.False(Settings.Default.stsOper);
 				// Only the bypass table has 60 m.
 				App.Radio("slice 0 Freq=5.3515");
-				Assert.Contains("ZZPC030;", App.Cat("ZZPC"));
+				Assert.Contains("ZZPC045;", App.Cat("ZZPC045;"));
 			}
 			finally
 			{
+				Settings.Default.chkExpertBF = false;
 				App.Ui(() => { Setup.stSetup.chkAmp20.Checked = true; Setup.stSetup.chkNoBdChg.Checked = false; });
 			}
 		}

@@ -41,11 +41,16 @@ namespace DDUtil_V4.Tests
 				App.Radio("slice 1 DemodMode=LSB");
 				Assert.Equal("LSB", F6K.stF6K._RXmode);
 				Assert.Equal("CW", F6K.stF6K._TXmode);
+				// The same when the receive slice also transmits.
+				App.Radio("slice 1 IsTransmitSlice=True");
+				App.Radio("slice 1 DemodMode=AM");
+				Assert.Equal("AM", F6K.stF6K._RXmode);
+				Assert.Equal("AM", F6K.stF6K._TXmode);
 			}
 			finally
 			{
-				App.Radio("slice 1 Active=False");
-				App.Radio("slice 0 Active=True");
+				App.Radio("slice 1 Active=False IsTransmitSlice=False");
+				App.TuneSlice0("14.025", "CW");
 			}
 		}
 
@@ -66,18 +71,23 @@ namespace DDUtil_V4.Tests
 			App.Radio("slice 0 DemodMode=AM");
 			Assert.Equal("AM", F6K.stF6K._TXmode);
 
-			// Choosing the first of them again in Setup's grid connects it.
+			// Choosing the first of them again in Setup's grid connects it; the band of its
+			// receive slice, without amplifier, leaves the amplifier in operate.
 			App.Radio("radio Serial=5555-0002");
 			App.Ui(() =>
 			{
+				Setup.stSetup.stsOper = true;
+				Setup.stSetup.chkAmp40.Checked = false;
 				DataGridView grid = Setup.stSetup.DataGrid1;
 				foreach (DataGridViewRow row in grid.Rows)
 					if ((string)row.Cells[2].Value == "5555-0002")
 						typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
+				Setup.stSetup.chkAmp40.Checked = true;
 			});
 			Assert.Equal("DIGU", F6K.stF6K._TXmode);
 			Assert.Equal("DIGU", Setup.stSetup.LastMode);
 			Assert.Equal("00014200000", F6K.stF6K._TXfreq);
+			Assert.True(App.Ui(() => Setup.stSetup.stsOper));
 		}
 
 		[Fact]

@@ -92,6 +92,15 @@ namespace DDUtil_V4.Tests
 			Press("btnCalTune");
 			App.Radio("set InterlockState=Receiving");
 			Assert.Equal(250, SatCalib.stSatCalib.calOffset);
+
+			// Another satellite chosen while tuning loads its own offset, pitch off when tune ends.
+			Press("btnCalTune");
+			Choose("AO-73");
+			Assert.Equal(Settings.Default.SatTxCalAO73.ToString(), App.Ui(() => SatCalib.stSatCalib.Controls["txtCalOffset"].Text));
+			App.Radio("set InterlockState=Transmitting");
+			Press("btnCalTune");
+			App.Radio("set InterlockState=Receiving");
+			Assert.Equal(Settings.Default.SatTxCalAO73, SatCalib.stSatCalib.calOffset);
 		}
 	}
 }
