@@ -511,6 +511,8 @@ namespace DDUtil_V4
                    gui_client.ClientHandle);
             }
 
+            string txLines = set.TXlines; // the band actions and each change below save TXlines again
+            _tx1 = txLines.Substring(0, 1); _tx2 = txLines.Substring(1, 1); _tx3 = txLines.Substring(2, 1);
             foreach (Slice slice_ in sliceList)
                if (slice_ != null && slice_.IsTransmitSlice) _TXactiveSlice = slice_.Index;
 
@@ -576,11 +578,13 @@ namespace DDUtil_V4
 
                         if (slice0.IsTransmitSlice) _TXactiveSlice = 0;
                         if (_TXactiveSlice == 0)
+                        {
                            _TXmode = _mode0;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -634,11 +638,13 @@ namespace DDUtil_V4
                         }
                         if (slice1.IsTransmitSlice) _TXactiveSlice = 1;
                         if (_TXactiveSlice == 1)
+                        {
                            _TXmode = _mode1;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -684,11 +690,13 @@ namespace DDUtil_V4
                         }
                         if (slice2.IsTransmitSlice) _TXactiveSlice = 2;
                         if (_TXactiveSlice == 2)
+                        {
                            _TXmode = _mode2;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -734,11 +742,13 @@ namespace DDUtil_V4
                         }
                         if (slice3.IsTransmitSlice) _TXactiveSlice = 3;
                         if (_TXactiveSlice == 3)
+                        {
                            _TXmode = _mode3;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -784,11 +794,13 @@ namespace DDUtil_V4
                         }
                         if (slice4.IsTransmitSlice) _TXactiveSlice = 4;
                         if (_TXactiveSlice == 4)
+                        {
                            _TXmode = _mode4;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -834,11 +846,13 @@ namespace DDUtil_V4
                         }
                         if (slice5.IsTransmitSlice) _TXactiveSlice = 5;
                         if (_TXactiveSlice == 5)
+                        {
                            _TXmode = _mode5;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -884,11 +898,13 @@ namespace DDUtil_V4
                         }
                         if (slice6.IsTransmitSlice) _TXactiveSlice = 6;
                         if (_TXactiveSlice == 6)
+                        {
                            _TXmode = _mode6;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -934,11 +950,13 @@ namespace DDUtil_V4
                         }
                         if (slice7.IsTransmitSlice) _TXactiveSlice = 7;
                         if (_TXactiveSlice == 7)
+                        {
                            _TXmode = _mode7;
-                        F6ModeChange();
-                        SetTXfreq();
-                        FreqToBand();
-                        Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                           F6ModeChange();
+                           SetTXfreq();
+                           FreqToBand();
+                           Setup.stSetup.DoBandChg(Setup.stSetup.band);
+                        }
                         Setup.stSetup.freqTimer.Start();
                         Misc.stMisc.SetSplit("0");
 
@@ -957,8 +975,6 @@ namespace DDUtil_V4
             _oldcwspeed = this_radio.CWSpeed;
             // TXlines must be at least three characters long, one '1' or '0' per TX line. A
             // shorter string throws, and the exception is reported by the catch below.
-            string txLines = set.TXlines; // each change below saves TXlines again
-            _tx1 = txLines.Substring(0, 1); _tx2 = txLines.Substring(1, 1); _tx3 = txLines.Substring(2, 1);
             this_radio.TX1Enabled = (txLines.Substring(0, 1) == "1") ? true : false;
             this_radio.TX2Enabled = (txLines.Substring(1, 1) == "1") ? true : false;
             this_radio.TX3Enabled = (txLines.Substring(2, 1) == "1") ? true : false;
@@ -1795,6 +1811,8 @@ namespace DDUtil_V4
                                  _TXactiveSlice = 0;
                                  _TXmode = _mode0;
                               }
+                              else if (_TXactiveSlice == 0)
+                                 _TXmode = _mode0;
                               F6ModeChange();
                               SetTXfreq();
                               FreqToBand();

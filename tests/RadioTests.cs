@@ -66,23 +66,32 @@ namespace DDUtil_V4.Tests
 			App.Radio("slice 0 DemodMode=AM");
 			App.Radio("radio Serial=5555-0003 Model=FLEX-6400 Nickname=Third IP=127.0.0.1 Version=1.0.0.0");
 			App.Radio("slice 0 Freq=14.025 DemodMode=CW Active=True IsTransmitSlice=True");
+			App.Radio("slice 1 Freq=21.2");
 			Assert.Equal("CW", F6K.stF6K._TXmode);
 			// The new slice 0 follows a change to the mode that the earlier slice 0 had.
 			App.Radio("slice 0 DemodMode=AM");
 			Assert.Equal("AM", F6K.stF6K._TXmode);
+			// A radio whose slice 0 comes without, then with, the transmit flag transmits its mode.
+			App.Radio("radio Serial=5555-0006 Model=FLEX-6400 Nickname=Sixth IP=127.0.0.1 Version=1.0.0.0");
+			App.Radio("slice 0 Freq=14.1 DemodMode=LSB");
+			App.Radio("slice 0 IsTransmitSlice=True");
+			Assert.Equal("LSB", F6K.stF6K._TXmode);
 
-			// Choosing the first of them again in Setup's grid connects it; the band of its
-			// receive slice, without amplifier, leaves the amplifier in operate.
+			// Choosing the first of them again in Setup's grid connects it; neither the band of
+			// its receive slice nor that of the other radio's slice 1, without amplifier, leaves
+			// operate.
 			App.Radio("radio Serial=5555-0002");
 			App.Ui(() =>
 			{
 				Setup.stSetup.stsOper = true;
 				Setup.stSetup.chkAmp40.Checked = false;
+				Setup.stSetup.chkAmp15.Checked = false;
 				DataGridView grid = Setup.stSetup.DataGrid1;
 				foreach (DataGridViewRow row in grid.Rows)
 					if ((string)row.Cells[2].Value == "5555-0002")
 						typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
 				Setup.stSetup.chkAmp40.Checked = true;
+				Setup.stSetup.chkAmp15.Checked = true;
 			});
 			Assert.Equal("DIGU", F6K.stF6K._TXmode);
 			Assert.Equal("DIGU", Setup.stSetup.LastMode);
