@@ -22,7 +22,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cxBtn"] = (int)value;
+                this["cxBtn"] = value;
             }
         }
 
@@ -39,7 +39,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["kTemp"] = (int)value;
+                this["kTemp"] = value;
             }
         }
 
@@ -56,7 +56,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkCxAuto"] = (bool)value;
+                this["chkCxAuto"] = value;
             }
         }
 
@@ -73,7 +73,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkDebug"] = (bool)value;
+                this["chkDebug"] = value;
             }
         }
 
@@ -90,7 +90,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkCWS"] = (bool)value;
+                this["chkCWS"] = value;
             }
         }
 
@@ -107,7 +107,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkExpertBF"] = (bool)value;
+                this["chkExpertBF"] = value;
             }
         }
 
@@ -124,7 +124,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkTuneDetect"] = (bool)value;
+                this["chkTuneDetect"] = value;
             }
         }
 
@@ -141,7 +141,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkUsb8"] = (bool)value;
+                this["chkUsb8"] = value;
             }
         }
 
@@ -158,7 +158,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkUsb8VfoB"] = (bool)value;
+                this["chkUsb8VfoB"] = value;
             }
         }
 
@@ -175,7 +175,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["ModeChg"] = (bool)value;
+                this["ModeChg"] = value;
             }
         }
 
@@ -192,7 +192,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkKPA15"] = (bool)value;
+                this["chkKPA15"] = value;
             }
         }
 
@@ -209,7 +209,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["numLSB"] = (int)value;
+                this["numLSB"] = value;
             }
         }
 
@@ -226,7 +226,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["numUSB"] = (int)value;
+                this["numUSB"] = value;
             }
         }
 
@@ -243,7 +243,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["numCWU"] = (int)value;
+                this["numCWU"] = value;
             }
         }
 
@@ -260,7 +260,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["numAM"] = (int)value;
+                this["numAM"] = value;
             }
         }
 
@@ -277,7 +277,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["numDIGL"] = (int)value;
+                this["numDIGL"] = value;
             }
         }
 
@@ -294,7 +294,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["numDIGU"] = (int)value;
+                this["numDIGU"] = value;
             }
         }
 
@@ -311,7 +311,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["numSAM"] = (int)value;
+                this["numSAM"] = value;
             }
         }
 
@@ -328,7 +328,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr1"] = (string)value;
+                this["pwr1"] = value;
             }
         }
 
@@ -345,7 +345,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr2"] = (string)value;
+                this["pwr2"] = value;
             }
         }
 
@@ -362,7 +362,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr3"] = (string)value;
+                this["pwr3"] = value;
             }
         }
 
@@ -379,7 +379,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr4"] = (string)value;
+                this["pwr4"] = value;
             }
         }
 
@@ -396,7 +396,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr5"] = (string)value;
+                this["pwr5"] = value;
             }
         }
 
@@ -413,7 +413,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr6"] = (string)value;
+                this["pwr6"] = value;
             }
         }
 
@@ -430,7 +430,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr7"] = (string)value;
+                this["pwr7"] = value;
             }
         }
 
@@ -447,7 +447,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr8"] = (string)value;
+                this["pwr8"] = value;
             }
         }
 
@@ -464,7 +464,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr9"] = (string)value;
+                this["pwr9"] = value;
             }
         }
 
@@ -481,7 +481,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr10"] = (string)value;
+                this["pwr10"] = value;
             }
         }
 
@@ -498,7 +498,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr1_2"] = (string)value;
+                this["pwr1_2"] = value;
             }
         }
 
@@ -515,7 +515,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr2_2"] = (string)value;
+                this["pwr2_2"] = value;
             }
         }
 
@@ -532,7 +532,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr3_2"] = (string)value;
+                this["pwr3_2"] = value;
             }
         }
 
@@ -549,7 +549,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr4_2"] = (string)value;
+                this["pwr4_2"] = value;
             }
         }
 
@@ -566,7 +566,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr5_2"] = (string)value;
+                this["pwr5_2"] = value;
             }
         }
 
@@ -583,7 +583,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr6_2"] = (string)value;
+                this["pwr6_2"] = value;
             }
         }
 
@@ -600,7 +600,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr7_2"] = (string)value;
+                this["pwr7_2"] = value;
             }
         }
 
@@ -617,7 +617,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr8_2"] = (string)value;
+                this["pwr8_2"] = value;
             }
         }
 
@@ -634,7 +634,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr9_2"] = (string)value;
+                this["pwr9_2"] = value;
             }
         }
 
@@ -651,7 +651,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["pwr10_2"] = (string)value;
+                this["pwr10_2"] = value;
             }
         }
 
@@ -668,7 +668,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def1"] = (string)value;
+                this["def1"] = value;
             }
         }
 
@@ -685,7 +685,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def2"] = (string)value;
+                this["def2"] = value;
             }
         }
 
@@ -702,7 +702,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def3"] = (string)value;
+                this["def3"] = value;
             }
         }
 
@@ -719,7 +719,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def4"] = (string)value;
+                this["def4"] = value;
             }
         }
 
@@ -736,7 +736,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def5"] = (string)value;
+                this["def5"] = value;
             }
         }
 
@@ -753,7 +753,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def6"] = (string)value;
+                this["def6"] = value;
             }
         }
 
@@ -770,7 +770,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def7"] = (string)value;
+                this["def7"] = value;
             }
         }
 
@@ -787,7 +787,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def8"] = (string)value;
+                this["def8"] = value;
             }
         }
 
@@ -804,7 +804,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def9"] = (string)value;
+                this["def9"] = value;
             }
         }
 
@@ -821,7 +821,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def10"] = (string)value;
+                this["def10"] = value;
             }
         }
 
@@ -838,7 +838,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["def11"] = (string)value;
+                this["def11"] = value;
             }
         }
 
@@ -855,7 +855,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtAM"] = (string)value;
+                this["txtAM"] = value;
             }
         }
 
@@ -872,7 +872,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtDIGL"] = (string)value;
+                this["txtDIGL"] = value;
             }
         }
 
@@ -889,7 +889,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtRTTY"] = (string)value;
+                this["txtRTTY"] = value;
             }
         }
 
@@ -906,7 +906,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtSSBbf"] = (string)value;
+                this["txtSSBbf"] = value;
             }
         }
 
@@ -923,7 +923,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtAMbf"] = (string)value;
+                this["txtAMbf"] = value;
             }
         }
 
@@ -940,7 +940,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtDIGLbf"] = (string)value;
+                this["txtDIGLbf"] = value;
             }
         }
 
@@ -957,7 +957,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtDIGUbf"] = (string)value;
+                this["txtDIGUbf"] = value;
             }
         }
 
@@ -974,7 +974,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtTuneOn"] = (string)value;
+                this["txtTuneOn"] = value;
             }
         }
 
@@ -991,7 +991,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtTuneOff"] = (string)value;
+                this["txtTuneOff"] = value;
             }
         }
 
@@ -1008,7 +1008,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtWtchDogTime"] = (string)value;
+                this["txtWtchDogTime"] = value;
             }
         }
 
@@ -1025,7 +1025,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["TXlines"] = (string)value;
+                this["TXlines"] = value;
             }
         }
 
@@ -1042,7 +1042,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalAO7b"] = (int)value;
+                this["SatTxCalAO7b"] = value;
             }
         }
 
@@ -1059,7 +1059,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalAO73"] = (int)value;
+                this["SatTxCalAO73"] = value;
             }
         }
 
@@ -1076,7 +1076,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalFO29"] = (int)value;
+                this["SatTxCalFO29"] = value;
             }
         }
 
@@ -1093,7 +1093,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalXW2a"] = (int)value;
+                this["SatTxCalXW2a"] = value;
             }
         }
 
@@ -1110,7 +1110,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalXW2b"] = (int)value;
+                this["SatTxCalXW2b"] = value;
             }
         }
 
@@ -1127,7 +1127,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalXW2c"] = (int)value;
+                this["SatTxCalXW2c"] = value;
             }
         }
 
@@ -1144,7 +1144,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalXW2d"] = (int)value;
+                this["SatTxCalXW2d"] = value;
             }
         }
 
@@ -1161,7 +1161,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SatTxCalXW2f"] = (int)value;
+                this["SatTxCalXW2f"] = value;
             }
         }
 
@@ -1178,7 +1178,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["WindowPosSatCal"] = (Rectangle)value;
+                this["WindowPosSatCal"] = value;
             }
         }
 
@@ -1195,7 +1195,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["WindowStateSatCal"] = (FormWindowState)value;
+                this["WindowStateSatCal"] = value;
             }
         }
 
@@ -1212,7 +1212,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboKnobPort"] = (string)value;
+                this["cboKnobPort"] = value;
             }
         }
 
@@ -1229,7 +1229,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboKPAport"] = (string)value;
+                this["cboKPAport"] = value;
             }
         }
 
@@ -1246,7 +1246,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboKPA15port"] = (string)value;
+                this["cboKPA15port"] = value;
             }
         }
 
@@ -1263,7 +1263,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboA2kPort"] = (string)value;
+                this["cboA2kPort"] = value;
             }
         }
 
@@ -1280,7 +1280,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboA87Port"] = (string)value;
+                this["cboA87Port"] = value;
             }
         }
 
@@ -1297,7 +1297,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboA95Port"] = (string)value;
+                this["cboA95Port"] = value;
             }
         }
 
@@ -1314,7 +1314,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboSPEport"] = (string)value;
+                this["cboSPEport"] = value;
             }
         }
 
@@ -1331,7 +1331,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboAntPort"] = (string)value;
+                this["cboAntPort"] = value;
             }
         }
 
@@ -1348,7 +1348,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboPLport"] = (string)value;
+                this["cboPLport"] = value;
             }
         }
 
@@ -1365,7 +1365,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboRCP1port"] = (string)value;
+                this["cboRCP1port"] = value;
             }
         }
 
@@ -1382,7 +1382,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboRCP2port"] = (string)value;
+                this["cboRCP2port"] = value;
             }
         }
 
@@ -1399,7 +1399,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboRCP3port"] = (string)value;
+                this["cboRCP3port"] = value;
             }
         }
 
@@ -1416,7 +1416,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboRCP4port"] = (string)value;
+                this["cboRCP4port"] = value;
             }
         }
 
@@ -1433,7 +1433,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboRCP5port"] = (string)value;
+                this["cboRCP5port"] = value;
             }
         }
 
@@ -1450,7 +1450,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtLPTport"] = (string)value;
+                this["txtLPTport"] = value;
             }
         }
 
@@ -1467,7 +1467,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtUsb8port"] = (string)value;
+                this["txtUsb8port"] = value;
             }
         }
 
@@ -1484,7 +1484,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtCatHost"] = (string)value;
+                this["txtCatHost"] = value;
             }
         }
 
@@ -1501,7 +1501,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtCatPort"] = (int)value;
+                this["txtCatPort"] = value;
             }
         }
 
@@ -1518,7 +1518,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtCwsHost"] = (string)value;
+                this["txtCwsHost"] = value;
             }
         }
 
@@ -1535,7 +1535,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtCwsPort"] = (int)value;
+                this["txtCwsPort"] = value;
             }
         }
 
@@ -1552,7 +1552,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtKPA15udpHost"] = (string)value;
+                this["txtKPA15udpHost"] = value;
             }
         }
 
@@ -1569,7 +1569,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtKPA15udpPort"] = (int)value;
+                this["txtKPA15udpPort"] = value;
             }
         }
     }

@@ -42,7 +42,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["tx"] = (bool)value;
+                this["tx"] = value;
             }
         }
 
@@ -59,7 +59,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["WindowPosCon"] = (Rectangle)value;
+                this["WindowPosCon"] = value;
             }
         }
 
@@ -76,7 +76,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["WindowStateCon"] = (FormWindowState)value;
+                this["WindowStateCon"] = value;
             }
         }
 
@@ -93,7 +93,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkHead"] = (bool)value;
+                this["chkHead"] = value;
             }
         }
 
@@ -110,7 +110,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkMacBtn"] = (bool)value;
+                this["chkMacBtn"] = value;
             }
         }
 
@@ -127,7 +127,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkMisc"] = (bool)value;
+                this["chkMisc"] = value;
             }
         }
 
@@ -144,7 +144,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkRotor"] = (bool)value;
+                this["chkRotor"] = value;
             }
         }
 
@@ -161,7 +161,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkA2K"] = (bool)value;
+                this["chkA2K"] = value;
             }
         }
 
@@ -178,7 +178,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkA87"] = (bool)value;
+                this["chkA87"] = value;
             }
         }
 
@@ -195,7 +195,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkA95"] = (bool)value;
+                this["chkA95"] = value;
             }
         }
 
@@ -212,7 +212,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkKPA"] = (bool)value;
+                this["chkKPA"] = value;
             }
         }
 
@@ -229,7 +229,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkSPE"] = (bool)value;
+                this["chkSPE"] = value;
             }
         }
 
@@ -246,7 +246,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkStep"] = (bool)value;
+                this["chkStep"] = value;
             }
         }
 
@@ -263,7 +263,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkKnob"] = (bool)value;
+                this["chkKnob"] = value;
             }
         }
 
@@ -280,7 +280,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["WindowPosSU"] = (Rectangle)value;
+                this["WindowPosSU"] = value;
             }
         }
 
@@ -297,7 +297,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["WindowStateSU"] = (FormWindowState)value;
+                this["WindowStateSU"] = value;
             }
         }
 
@@ -314,7 +314,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["RotorSelect"] = (int)value;
+                this["RotorSelect"] = value;
             }
         }
 
@@ -331,7 +331,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor1Cmd"] = (string)value;
+                this["Rotor1Cmd"] = value;
             }
         }
 
@@ -348,7 +348,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor2Cmd"] = (string)value;
+                this["Rotor2Cmd"] = value;
             }
         }
 
@@ -365,7 +365,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor3Cmd"] = (string)value;
+                this["Rotor3Cmd"] = value;
             }
         }
 
@@ -382,7 +382,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor1Model"] = (int)value;
+                this["Rotor1Model"] = value;
             }
         }
 
@@ -399,7 +399,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor2Model"] = (int)value;
+                this["Rotor2Model"] = value;
             }
         }
 
@@ -416,7 +416,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor3Model"] = (int)value;
+                this["Rotor3Model"] = value;
             }
         }
 
@@ -433,7 +433,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboRtrInv"] = (int)value;
+                this["cboRtrInv"] = value;
             }
         }
 
@@ -450,7 +450,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["RotorEnab"] = (bool)value;
+                this["RotorEnab"] = value;
             }
         }
 
@@ -467,7 +467,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["AzOffset1"] = (int)value;
+                this["AzOffset1"] = value;
             }
         }
 
@@ -484,7 +484,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["AzOffset2"] = (int)value;
+                this["AzOffset2"] = value;
             }
         }
 
@@ -501,7 +501,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["AzOffset3"] = (int)value;
+                this["AzOffset3"] = value;
             }
         }
 
@@ -518,7 +518,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Latitude"] = (string)value;
+                this["Latitude"] = value;
             }
         }
 
@@ -535,7 +535,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Longitude"] = (string)value;
+                this["Longitude"] = value;
             }
         }
 
@@ -552,7 +552,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Grid"] = (string)value;
+                this["Grid"] = value;
             }
         }
 
@@ -569,7 +569,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkStepDipole"] = (bool)value;
+                this["chkStepDipole"] = value;
             }
         }
 
@@ -586,7 +586,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor1Speed"] = (int)value;
+                this["Rotor1Speed"] = value;
             }
         }
 
@@ -603,7 +603,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor2Speed"] = (int)value;
+                this["Rotor2Speed"] = value;
             }
         }
 
@@ -620,7 +620,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor3Speed"] = (int)value;
+                this["Rotor3Speed"] = value;
             }
         }
 
@@ -637,7 +637,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor1Com"] = (int)value;
+                this["Rotor1Com"] = value;
             }
         }
 
@@ -654,7 +654,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor2Com"] = (int)value;
+                this["Rotor2Com"] = value;
             }
         }
 
@@ -671,7 +671,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor3Com"] = (int)value;
+                this["Rotor3Com"] = value;
             }
         }
 
@@ -688,7 +688,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor1Port"] = (string)value;
+                this["Rotor1Port"] = value;
             }
         }
 
@@ -705,7 +705,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor2Port"] = (string)value;
+                this["Rotor2Port"] = value;
             }
         }
 
@@ -722,7 +722,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Rotor3Port"] = (string)value;
+                this["Rotor3Port"] = value;
             }
         }
 
@@ -739,7 +739,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkAzTrue1"] = (bool)value;
+                this["chkAzTrue1"] = value;
             }
         }
 
@@ -756,7 +756,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkAzTrue2"] = (bool)value;
+                this["chkAzTrue2"] = value;
             }
         }
 
@@ -773,7 +773,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkAzTrue3"] = (bool)value;
+                this["chkAzTrue3"] = value;
             }
         }
 
@@ -790,7 +790,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Call"] = (string)value;
+                this["Call"] = value;
             }
         }
 
@@ -807,7 +807,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["MacDataFile"] = (string)value;
+                this["MacDataFile"] = value;
             }
         }
 
@@ -824,7 +824,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["stsOper"] = (bool)value;
+                this["stsOper"] = value;
             }
         }
 
@@ -841,7 +841,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["isSetLoaded"] = (bool)value;
+                this["isSetLoaded"] = value;
             }
         }
 
@@ -858,7 +858,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["ErrorLog"] = (bool)value;
+                this["ErrorLog"] = value;
             }
         }
 
@@ -875,7 +875,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["SplitNum"] = (decimal)value;
+                this["SplitNum"] = value;
             }
         }
 
@@ -892,7 +892,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkPttSync"] = (bool)value;
+                this["chkPttSync"] = value;
             }
         }
 
@@ -909,7 +909,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkDriveLock"] = (bool)value;
+                this["chkDriveLock"] = value;
             }
         }
 
@@ -926,7 +926,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkAutoDrv"] = (bool)value;
+                this["chkAutoDrv"] = value;
             }
         }
 
@@ -943,7 +943,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkAutoExpert"] = (bool)value;
+                this["chkAutoExpert"] = value;
             }
         }
 
@@ -960,7 +960,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["rbAmp"] = (int)value;
+                this["rbAmp"] = value;
             }
         }
 
@@ -977,7 +977,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtSSB"] = (string)value;
+                this["txtSSB"] = value;
             }
         }
 
@@ -994,7 +994,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["txtDIGU"] = (string)value;
+                this["txtDIGU"] = value;
             }
         }
 
@@ -1011,7 +1011,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["chkManTX"] = (bool)value;
+                this["chkManTX"] = value;
             }
         }
 
@@ -1028,7 +1028,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["cboAmpFollow"] = (int)value;
+                this["cboAmpFollow"] = value;
             }
         }
 
@@ -1045,7 +1045,7 @@ namespace DDUtil_V4.Properties
             }
             set
             {
-                this["Speech"] = (bool)value;
+                this["Speech"] = value;
             }
         }
     }
