@@ -975,9 +975,9 @@ namespace DDUtil_V4
             _oldcwspeed = this_radio.CWSpeed;
             // TXlines must be at least three characters long, one '1' or '0' per TX line. A
             // shorter string throws, and the exception is reported by the catch below.
-            this_radio.TX1Enabled = (txLines.Substring(0, 1) == "1") ? true : false;
-            this_radio.TX2Enabled = (txLines.Substring(1, 1) == "1") ? true : false;
-            this_radio.TX3Enabled = (txLines.Substring(2, 1) == "1") ? true : false;
+            this_radio.TX1Enabled = txLines.Substring(0, 1) == "1";
+            this_radio.TX2Enabled = txLines.Substring(1, 1) == "1";
+            this_radio.TX3Enabled = txLines.Substring(2, 1) == "1";
             Setup.stSetup.InitAutoDrive();
          }
          catch (Exception ex)
@@ -2219,8 +2219,8 @@ namespace DDUtil_V4
 
       private string SliceIndexToLetter(int index)
       {
-         // Maps 0–7 to 'A'–'H' (0x41 is 'A').
-         return ((char)(0x41 + index)).ToString();
+         // Maps 0–7 to 'A'–'H'.
+         return ((char)('A' + index)).ToString();
       }
 
       #region Slice Cat TX and RX "set" methods
@@ -2263,9 +2263,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode0 = slice0.DemodMode;
                      F6TuneStep(_mode0);
-                     string work = "I000;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I000;");
                   }
                   break;
                case "AGCMode":
@@ -2429,9 +2428,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode1 = slice1.DemodMode;
                      F6TuneStep(_mode1);
-                     string work = "I001;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I001;");
                   }
                   break;
                case "AGCMode":
@@ -2585,9 +2583,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode2 = slice2.DemodMode;
                      F6TuneStep(_mode2);
-                     string work = "I010;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I010;");
 
                      // update AGC
                      _RXagcMode = slice2.AGCMode.ToString();
@@ -2730,9 +2727,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode3 = slice3.DemodMode;
                      F6TuneStep(_mode3);
-                     string work = "I011;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I011;");
 
                      // update AGC
                      _RXagcMode = slice3.AGCMode.ToString();
@@ -2874,9 +2870,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode4 = slice4.DemodMode;
                      F6TuneStep(_mode4);
-                     string work = "I100;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I100;");
 
                      // update AGC
                      _RXagcMode = slice4.AGCMode.ToString();
@@ -3018,9 +3013,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode5 = slice5.DemodMode;
                      F6TuneStep(_mode5);
-                     string work = "I101;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I101;");
 
                      // update AGC
                      _RXagcMode = slice5.AGCMode.ToString();
@@ -3161,9 +3155,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode6 = slice6.DemodMode;
                      F6TuneStep(_mode6);
-                     string work = "I110;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I110;");
 
                      // update AGC
                      _RXagcMode = slice6.AGCMode.ToString();
@@ -3304,9 +3297,8 @@ namespace DDUtil_V4
                      Misc.stMisc.SetbtnSlice(_RXactiveSlice.ToString());
                      Setup.stSetup.memMode = _RXmode = _mode7 = slice7.DemodMode;
                      F6TuneStep(_mode7);
-                     string work = "I111;";
                      if (Setup.stSetup.KnobPort.IsOpen)
-                        Setup.stSetup.KnobPort.Write(work);
+                        Setup.stSetup.KnobPort.Write("I111;");
 
                      // update AGC
                      _RXagcMode = slice7.AGCMode.ToString();

@@ -124,12 +124,12 @@ namespace DDUtil_V4.Forms
 
         private void btnKPApwr_Click(object sender, EventArgs e)
         {
-            if (Setup.stSetup.KPA15on == true) Setup.stSetup.KPA15port.Write("^ON0;"); else Setup.stSetup.KPA15port.Write("^ON1;");
+            if (Setup.stSetup.KPA15on) Setup.stSetup.KPA15port.Write("^ON0;"); else Setup.stSetup.KPA15port.Write("^ON1;");
         }
 
         public void btnKPAmode_Click(object sender, EventArgs e)
         {
-            if (Setup.stSetup.KPA15oper == true) Setup.stSetup.KPA15port.Write("^OS0;"); else Setup.stSetup.KPA15port.Write("^OS1;");
+            if (Setup.stSetup.KPA15oper) Setup.stSetup.KPA15port.Write("^OS0;"); else Setup.stSetup.KPA15port.Write("^OS1;");
         }
 
         private void btnReset_Click(object sender, EventArgs e)
