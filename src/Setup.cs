@@ -159,7 +159,7 @@ namespace DDUtil_V4
 		private void DataGrid1_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0) return;
-			F6K.stF6K._sn = DataGrid1.Rows[e.RowIndex].Cells[2].Value.ToString();
+			F6K.stF6K._sn = DataGrid1.Rows[e.RowIndex].Cells[colSerial.Index].Value.ToString();
 			F6K.stF6K.SelectRadio();
 		}
 
